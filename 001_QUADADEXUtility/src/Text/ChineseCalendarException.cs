@@ -1,0 +1,13 @@
+using System;
+
+namespace QUADADEX.Utility.Text
+{
+
+	public class ChineseCalendarException : Exception
+	{
+
+		public ChineseCalendarException(string msg) : base(msg)
+		{
+		}
+	}
+}
