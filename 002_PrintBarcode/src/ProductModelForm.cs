@@ -10,16 +10,13 @@ using DevComponents.DotNetBar;
 using QUADADEX.Utility;
 using System.Configuration;
 using System.Data.SqlClient;
-using MISLib.MISPermission;
-using MISLib.Framework;
-using MISLib.Framework.Util;
 using PrintBarcode.Tools;
 using PrintBarcode.Models;
 using DevComponents.DotNetBar.Controls;
 using Newtonsoft.Json;
 using PrintBarcode.BrisaVel;
  
-using ProcMng.Reports;
+using PrintBarCode.Models.DataModel;
 namespace PrintBarcode
 {
     public partial class ProductModelForm : BaseInfoForm

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MISLib.BaseClass;
-using MISLib.Model;
 using System.Collections.Generic;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
