@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Data;
 using PrintBarcode.Tools;
 using PrintBarcode.BrisaVel;
+using PrintBarcode.Models;
 
 namespace PrintBarcode
 {
