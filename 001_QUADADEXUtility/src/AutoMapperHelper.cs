@@ -18,9 +18,9 @@ namespace QUADADEX.Utility
         {
             if (obj == null) return default(T);
             //创建s源类型对目标类型的映射关系
-            Mapper.CreateMap(obj.GetType(), typeof(T));
+            var mapper = new MapperConfiguration(cfg => cfg.CreateMap(obj.GetType(), typeof(T))).CreateMapper();
 
-            return Mapper.Map<T>(obj);
+            return mapper.Map<T>(obj);
         }
 
         /// <summary>
@@ -36,9 +36,9 @@ namespace QUADADEX.Utility
         public static List<TDestination> MapToList<TSource, TDestination>(this IEnumerable<TSource> source)
         {
             //创建s源类型对目标类型的映射关系
-            Mapper.CreateMap<TSource, TDestination>();
+            var mapper = new MapperConfiguration(cfg => cfg.CreateMap<TSource, TDestination>()).CreateMapper();
 
-            return Mapper.Map<List<TDestination>>(source);
+            return mapper.Map<List<TDestination>>(source);
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace QUADADEX.Utility
         public static TDestination[] MapToArray<TSource, TDestination>(this IEnumerable<TSource> source)
         {
             //创建s源类型对目标类型的映射关系
-            Mapper.CreateMap<TSource, TDestination>();
-            return Mapper.Map<TDestination[]>(source);
+            var mapper = new MapperConfiguration(cfg => cfg.CreateMap<TSource, TDestination>()).CreateMapper();
+            return mapper.Map<TDestination[]>(source);
         }
     }
 }

@@ -159,7 +159,7 @@ namespace QUADADEX.Utility
             }
             else if (CheckValid.IsNumber(obj.ToString()))
             {
-                return Convert.ToInt32(obj);
+                return (Int32)Math.Round(Convert.ToDecimal(obj), 0);
             }
             else
                 return (Int32)Math.Round(Convert.ToDecimal(obj), 0);
@@ -255,7 +255,7 @@ namespace QUADADEX.Utility
         public static System.Collections.ArrayList ConvertToArrayList(String strSource, string separator)
         {
             char[] sp = separator.ToCharArray();
-            string[] values = null;
+            string[] values = new string[] { strSource };
             if (strSource.IndexOf(separator) > -1)
             {
                 values = strSource.Split(sp);
@@ -383,7 +383,7 @@ namespace QUADADEX.Utility
         /// <returns></returns>
         public static T ConvertValue<T>(string src, T defaultVal = default(T))
         {
-            return (T)ChangeType(src, typeof(T));
+            return string.IsNullOrEmpty(src) ? defaultVal : (T)ChangeType(src, typeof(T));
         }
     }
 }

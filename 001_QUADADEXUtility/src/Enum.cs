@@ -101,7 +101,7 @@ namespace QUADADEX.Utility
                     Value = t.ToString()
                 });
 
-                ddl.Items.Add(t.ToString());
+                ddl.Items.Add(new ListItem(value.GetDescription(), t.ToString()));
             }
             ddl.SelectedIndex = 0;
         }

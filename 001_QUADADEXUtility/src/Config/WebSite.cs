@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using QUADADEX.Utility.Xml;
 
 namespace QUADADEX.Utility.Config
 {

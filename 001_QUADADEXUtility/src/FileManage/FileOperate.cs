@@ -59,6 +59,7 @@ namespace QUADADEX.Utility.FileManage
         /// <param name="filePath">文件路径.</param>
         public static void ChangeFileAttributesToWritable(string filePath)
         {
+            File.SetAttributes(filePath, File.GetAttributes(filePath) & ~FileAttributes.ReadOnly);
         }
 
         /// <summary>
@@ -245,7 +246,7 @@ namespace QUADADEX.Utility.FileManage
         /// <returns>只读返回true，非只读返回false</returns>
         public static bool IsFileReadOnly(string filePath)
         {
-            return false;
+            return (File.GetAttributes(filePath) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly;
         }
 
         /// <summary>

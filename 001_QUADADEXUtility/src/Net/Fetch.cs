@@ -4,7 +4,6 @@ using System.Web;
 using System.Configuration;
 using QUADADEX.Utility.Text;
 using QUADADEX.Utility.Error;
-using QUADADEX.Utility.Enum;
 using System.Text.RegularExpressions;
 
 namespace QUADADEX.Utility.Net
@@ -318,7 +317,7 @@ namespace QUADADEX.Utility.Net
         /// <returns></returns>
         private static int Instr(string strA, string strB)
         {
-            if (String.Compare(strA, strA.Replace(strB, "")) > 0)
+            if (strA.IndexOf(strB) >= 0)
             {
                 return 1;
             }

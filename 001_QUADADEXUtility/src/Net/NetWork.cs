@@ -16,20 +16,20 @@ namespace QUADADEX.Utility.Net
         //获得PID
         private static  string GetCurrentProcessId()
         {
-            return "";
+            return System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
         }
 
         //获得进程名
         private static string GetProcessName()
         {
-            return "";
+            return System.Diagnostics.Process.GetCurrentProcess().ProcessName;
         }
 
         //获取线程ID
         private static string GetCurrentThreadId()
 
         {
-            return "";
+            return System.Threading.Thread.CurrentThread.ManagedThreadId.ToString();
         }
 
         #region 服务器参数
@@ -84,6 +84,15 @@ namespace QUADADEX.Utility.Net
             get
             {
                 string madAddr = "";
+                foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+                {
+                    // 第一块已启用的网卡（回环接口没有MAC地址）
+                    if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                    {
+                        madAddr = ni.GetPhysicalAddress().ToString();
+                        break;
+                    }
+                }
                 return madAddr;
             }
         }

@@ -137,6 +137,8 @@ namespace QUADADEX.Utility.OfficeExcel
 				// This counts the sheets of the active workbook, which is the template opened just
 				// above.
 				this.sheetCount=this.app.Sheets.Count;
+				// The first sheet is the current one until ChangeCurrentWorkSheet picks another.
+				this.ChangeCurrentWorkSheet(1);
 			}
 			catch(Exception ex)
 			{
@@ -381,7 +383,7 @@ namespace QUADADEX.Utility.OfficeExcel
 						break;
 					case "TEXT":
 						this.workBook.SaveAs(fileName,
-							Microsoft.Office.Interop.Excel.XlFileFormat.xlHtml,missing,missing,missing,missing,
+							Microsoft.Office.Interop.Excel.XlFileFormat.xlTextWindows,missing,missing,missing,missing,
 							XlSaveAsAccessMode.xlExclusive,missing,missing,missing,missing,missing);
 						break;
 					default:
@@ -499,38 +501,38 @@ namespace QUADADEX.Utility.OfficeExcel
 					this.app.Quit();
 					if( this.range!=null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( this.range );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( this.range ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( this.range );
 						this.range=null;
 					}
 					if( this.range1!=null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( this.range1 );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( this.range1 ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( this.range1 );
 						this.range1=null;
 					}
 					if( this.range2!=null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( this.range2 );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( this.range2 ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( this.range2 );
 						this.range2=null;
 					}
 					if( this.textBox!=null )
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( this.textBox );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( this.textBox ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( this.textBox );
 						this.textBox=null;
 					}
 
 					if(this.workSheet!=null)
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( this.workSheet );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( this.workSheet ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( this.workSheet );
 						this.workSheet = null;
 					}
 					if(this.workBook!=null)
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( this.workBook );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( this.workBook ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( this.workBook );
 						this.workBook = null;
 					}
 					if(this.app!=null)
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject( this.app );
+						if( System.Runtime.InteropServices.Marshal.IsComObject( this.app ) ) System.Runtime.InteropServices.Marshal.ReleaseComObject( this.app );
 						this.app = null;
 					}
 					// Collecting after ReleaseComObject clears any remaining runtime wrappers

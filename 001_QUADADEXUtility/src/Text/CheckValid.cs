@@ -49,7 +49,7 @@ namespace QUADADEX.Utility.Text
         /// <returns></returns>
         public static bool IsNumber(string inputData, bool IsMatchSign)
         {
-            Match m = RegNumberSign.Match(inputData);
+            Match m = (IsMatchSign ? RegNumberSign : RegNumber).Match(inputData);
             return m.Success;
         }
 
@@ -72,7 +72,7 @@ namespace QUADADEX.Utility.Text
         /// <returns></returns>
         public static bool IsDecimalSign(string inputData, bool IsMatchSign)
         {
-            Match m = RegDecimalSign.Match(inputData);
+            Match m = (IsMatchSign ? RegDecimalSign : RegDecimal).Match(inputData);
             return m.Success;
         }
 

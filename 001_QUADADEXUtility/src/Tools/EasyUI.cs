@@ -50,7 +50,7 @@ namespace QUADADEX.Utility.Tools
             System.Web.HttpContext.Current.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
             System.Web.HttpContext.Current.Response.Write("alert(\"" + HttpUtility.HtmlEncode(strVar) + "\");\n");
             System.Web.HttpContext.Current.Response.Write("window.returnValue=1;\n");
-            System.Web.HttpContext.Current.Response.Write("window.Close();\n");
+            System.Web.HttpContext.Current.Response.Write("window.close();\n");
             System.Web.HttpContext.Current.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -60,7 +60,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("window.history.Back();");
+            Page.Response.Write("window.history.back();");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -70,7 +70,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("history.Back " + i + ";");
+            Page.Response.Write("history.go(-" + i + ");");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -81,7 +81,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("window.Close();");
+            Page.Response.Write("window.close();");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -93,7 +93,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write(window + ".Close();");
+            Page.Response.Write(window + ".close();");
             Page.Response.Write("</SCRIPT>");
         }
 

@@ -49,7 +49,6 @@ namespace QUADADEX.Utility.Tools
         {
             StringBuilder t = new StringBuilder(s);
 
-            t.Replace("&amp;", "&");
             t.Replace("&lt;", "<");
             t.Replace("&gt;", ">");
             t.Replace("&quot;", "\"");
@@ -57,6 +56,7 @@ namespace QUADADEX.Utility.Tools
             t.Replace("&nbsp; &nbsp; ", "\t");
             t.Replace("<p></p>", "\r\n\r\n");
             t.Replace("<br />", "\r\n");
+            t.Replace("&amp;", "&");
 
             return t.ToString();
         }

@@ -40,7 +40,7 @@ namespace QUADADEX.Utility.Tools
             System.Web.HttpContext.Current.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
             System.Web.HttpContext.Current.Response.Write("alert(\"" + HttpUtility.HtmlEncode(strVar) + "\");\n");
             System.Web.HttpContext.Current.Response.Write("window.returnValue=1;\n");
-            System.Web.HttpContext.Current.Response.Write("window.Close();\n");
+            System.Web.HttpContext.Current.Response.Write("window.close();\n");
             System.Web.HttpContext.Current.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -50,7 +50,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("window.history.Back();");
+            Page.Response.Write("window.history.back();");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -60,7 +60,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("history.Back " + i + ";");
+            Page.Response.Write("history.go(-" + i + ");");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -71,7 +71,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("window.Close();");
+            Page.Response.Write("window.close();");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -83,7 +83,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write(window + ".Close();");
+            Page.Response.Write(window + ".close();");
             Page.Response.Write("</SCRIPT>");
         }
         private static string GetJSCode(string str)
@@ -100,7 +100,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("window.Open(" + strUrl + ")");
+            Page.Response.Write("window.open('" + HttpUtility.JavaScriptStringEncode(strUrl) + "')");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -114,7 +114,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("window.Open('" + HttpUtility.JavaScriptStringEncode(sUrl) + "','','width=" + width + " height=" + height + " left='+(screen.width-" + width + ")/2+' top='+(screen.height-" + height + ")/2)");
+            Page.Response.Write("window.open('" + HttpUtility.JavaScriptStringEncode(sUrl) + "','','width=" + width + " height=" + height + " left='+(screen.width-" + width + ")/2+' top='+(screen.height-" + height + ")/2)");
             Page.Response.Write("</SCRIPT>");
         }
         public static void OpenDialog(string url, string title, int w, int h)
@@ -126,7 +126,7 @@ namespace QUADADEX.Utility.Tools
             System.Web.HttpContext.Current.Response.Write("l=(screen.width-" + w + ")/2;\n");
             System.Web.HttpContext.Current.Response.Write("parIn=\"" + HttpUtility.JavaScriptStringEncode(title) + "\" + \"|\" + \"" + HttpUtility.JavaScriptStringEncode(url) + "\";\n");
             System.Web.HttpContext.Current.Response.Write("var parAttr=\"dialogHeight: " + h + "px; dialogWidth: " + w + "px; dialogTop: \"+ t+\"px; dialogLeft: \"+ l +\"px; scroll: no; help: no; resizable: no; status: no;\";\n");
-            System.Web.HttpContext.Current.Response.Write("ret=window.showModalDialog('" + HttpUtility.JavaScriptStringEncode(url) + "','window_mxh',' + parAttr +');");
+            System.Web.HttpContext.Current.Response.Write("ret=window.showModalDialog('" + HttpUtility.JavaScriptStringEncode(url) + "','window_mxh',parAttr);");
             System.Web.HttpContext.Current.Response.Write("if(ret==1)\n");
             System.Web.HttpContext.Current.Response.Write("window.location.href=window.location.href;\n");
             System.Web.HttpContext.Current.Response.Write("</SCRIPT>");
@@ -139,7 +139,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("window.reload()");
+            Page.Response.Write("window.location.reload()");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>
@@ -151,7 +151,7 @@ namespace QUADADEX.Utility.Tools
         {
             //把JS脚本返回给浏览器。
             Page.Response.Write("<SCRIPT LANGUAGE=javascript>\n");
-            Page.Response.Write("" + swin + ".Location.reload()\n");
+            Page.Response.Write("" + swin + ".location.reload()\n");
             Page.Response.Write("</SCRIPT>");
         }
         /// <summary>

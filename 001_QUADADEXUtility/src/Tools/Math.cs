@@ -122,7 +122,7 @@ namespace QUADADEX.Utility.Tools
                 str += "0";
             }
             decimalNum = decimal.Parse(str);
-            return System.Math.Round(decimalNum, decimals);
+            return System.Math.Round(decimalNum, decimals, MidpointRounding.AwayFromZero);
         }
 
         public static int RoundDecimalToInt(decimal decimalNum)
