@@ -35,7 +35,7 @@ namespace PrintBarcode
             }
             string saveFilepath = string.Empty;
             SaveFileDialog saveFile = new SaveFileDialog();
-            saveFile.Filter = "导出1997-2003版本Excel(*.xls)|*";
+            saveFile.Filter = "导出1997-2003版本Excel(*.xls)|*.xls";
             saveFile.FileName = "包条码二维码数据";
             if (saveFile.ShowDialog() == DialogResult.OK)
             {

@@ -1853,6 +1853,7 @@ namespace PrintBarcode
                     }
                     if (pageSize > 3 && i + 3 < pntNumber)
                     {
+                        row.ID4 = barcodeSet.Tables[0].Rows[0][0].ToString();
                         row.Img4 = qrCodeHelper.GenQRCodeImg(qrCodeHelper.GetQRCodeString(row.ID4, barcodeSet.Tables[0].Rows[0][7].ToString(), false, false));
                     }
                     rowCollect.Add(row);
@@ -2167,7 +2168,7 @@ namespace PrintBarcode
                                 row.CustomerName1 = barcodeSet.Tables[0].Rows[i][11].ToString();
                                 row.CustomerName3 = barcodeSet.Tables[0].Rows[i][12].ToString();
                                 row.CustomerName2 = barcodeSet.Tables[0].Rows[i][13].ToString();
-                                row.ID1 = barcodeSet.Tables[0].Rows[0][0].ToString();
+                                row.ID1 = barcodeSet.Tables[0].Rows[i][0].ToString();
                                 row.ID2 = barcode;
                                 row.Img3 = ZXingUtil.GetBarcode(barcode,true);
                             }
@@ -2228,6 +2229,7 @@ namespace PrintBarcode
                     }
                     if (pageSize > 3 && i + 3 < pntNumber)
                     {
+                        row.ID4 = barcodeSet.Tables[0].Rows[i + 3][0].ToString();
                         row.Img4 = qrCodeHelper.GenQRCodeImg(qrCodeHelper.GetQRCodeString(row.ID4, barcodeSet.Tables[0].Rows[i + 3][7].ToString(), false, false));
                     }
                     rowCollect.Add(row);
@@ -2538,6 +2540,7 @@ namespace PrintBarcode
                     }
                     if (pageSize > 3 && i + 3 < pntNumber)
                     {
+                        row.ID4 = barcodeSet.Tables[0].Rows[i + 3][0].ToString();
                         row.Img4 = qrCodeHelper.GenQRCodeImg(qrCodeHelper.GetQRCodeString(row.ID4, barcodeSet.Tables[0].Rows[i + 3][7].ToString(), false, false));
                     }
                     rowCollect.Add(row);

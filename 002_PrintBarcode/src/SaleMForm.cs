@@ -402,7 +402,9 @@ namespace PrintBarcode
             if (!long.TryParse(dgvBasicData["ID", index].Value.ToString(), out key))
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("销售单号没有被传入！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
+            MessageBox.Show(string.Join(Environment.NewLine, new VALSAREXWebService().GetSaleBarcode(key)), "条码");
         }
     }
 }
