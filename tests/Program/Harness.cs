@@ -131,6 +131,15 @@ namespace Tests.Program
             return this;
         }
 
+        string fileName;
+
+        /// <summary>Answers the open/save file dialogs with this path, typed in and confirmed.</summary>
+        public Ui OnFile(string path)
+        {
+            fileName = path;
+            return this;
+        }
+
         /// <summary>The print preview: keeps the report it built and closes it.</summary>
         public readonly List<CrystalDecisions.CrystalReports.Engine.ReportDocument> Reports = new List<CrystalDecisions.CrystalReports.Engine.ReportDocument>();
 
@@ -171,6 +180,12 @@ namespace Tests.Program
                 {
                     Reports.Add(Harness.Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").Report);
                     f.Close();
+                }
+                else if (fileName != null && f.GetType().DeclaringType == typeof(CommonDialog))
+                {
+                    FileDialog dialog = Harness.Field<FileDialog>(f, "owner");
+                    Harness.Field<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+                    Harness.Field<Button>(dialog, "openSaveButton").PerformClick();
                 }
                 else if (answers.TryGetValue(f.GetType(), out answer))
                 {
