@@ -189,7 +189,9 @@ namespace Tests.Program
                 }
                 else if (answers.TryGetValue(f.GetType(), out answer))
                 {
-                    answer(f);
+                    // Run after this tick: Mono's timer does not tick again while a tick runs, so
+                    // dialogs the answer opens (message boxes, the preview) would not be answered.
+                    f.BeginInvoke((Action)(() => answer(f)));
                 }
                 else
                 {
