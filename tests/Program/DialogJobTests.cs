@@ -242,8 +242,8 @@ namespace Tests.Program
                 Assert.EndsWith("BarcodeReport1_69BGNITBar.rpt", report.FileName);
                 List<PrintBarcodeRow> rows = (List<PrintBarcodeRow>)report.DataSource;
                 Assert.Equal(new[] { "SN001", longSerial.Substring(0, 15) }, rows.Select(r => r.ID1));
-                Assert.Equal("SN001", Decode(rows[0].Img2));
-                Assert.Equal("6901234567892", Decode(rows[1].Img3));
+                Assert.Equal("SN001", Harness.Decode(rows[0].Img2));
+                Assert.Equal("6901234567892", Harness.Decode(rows[1].Img3));
                 Assert.NotEqual(CodeOf(rows[0].Img1), CodeOf(rows[1].Img1));
             }
         }
@@ -315,18 +315,10 @@ namespace Tests.Program
             return path;
         }
 
-        static string Decode(byte[] image)
-        {
-            using (Bitmap bmp = new Bitmap(new MemoryStream(image)))
-            {
-                return new ZXing.BarcodeReader().Decode(bmp).Text;
-            }
-        }
-
         /// <summary>The code a label's QR links to.</summary>
         static string CodeOf(byte[] qr)
         {
-            string link = Decode(qr);
+            string link = Harness.Decode(qr);
             Assert.Contains(Link, link);
             return link.Substring(link.IndexOf(Link) + Link.Length);
         }

@@ -74,14 +74,6 @@ namespace Tests.Program
             }
         }
 
-        static string Decode(byte[] image)
-        {
-            using (Bitmap bitmap = new Bitmap(new MemoryStream(image)))
-            {
-                return new ZXing.BarcodeReader().Decode(bitmap).Text;
-            }
-        }
-
         [Fact]
         public void ExportBarcodesSavesTheIssuedCodesWithTheirLinks()
         {
@@ -171,8 +163,8 @@ namespace Tests.Program
                 Assert.Equal(3, rows.Count);
                 Assert.Equal(codes, rows.SelectMany(r => new[] { r.ID1, r.ID2 }).Where(c => c != null));
                 Assert.Null(rows[2].Img2);
-                Assert.EndsWith("/App/ProductHaizhu.aspx?Barcode=" + rows[2].ID1, Decode(rows[2].Img1));
-                Assert.EndsWith("/App/ProductHaizhu.aspx?Barcode=" + rows[0].ID2, Decode(rows[0].Img2));
+                Assert.EndsWith("/App/ProductHaizhu.aspx?Barcode=" + rows[2].ID1, Harness.Decode(rows[2].Img1));
+                Assert.EndsWith("/App/ProductHaizhu.aspx?Barcode=" + rows[0].ID2, Harness.Decode(rows[0].Img2));
             }
         }
 

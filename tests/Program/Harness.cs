@@ -104,6 +104,16 @@ namespace Tests.Program
             return form;
         }
 
+        /// <summary>The text a QR or barcode image carries; null when none is found.</summary>
+        public static string Decode(byte[] image)
+        {
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(new System.IO.MemoryStream(image)))
+            {
+                ZXing.Result result = new ZXing.BarcodeReader().Decode(bitmap);
+                return result == null ? null : result.Text;
+            }
+        }
+
         /// <summary>Makes row <paramref name="rowIndex"/> of the grid the selected one.</summary>
         public static void Select(DataGridView grid, int rowIndex)
         {

@@ -31,8 +31,8 @@ namespace Tests.Program
                 Assert.Equal(3, ids.Distinct().Count());
                 Assert.All(ids, id => Assert.Matches("^" + DateTime.Today.ToString("yyMMdd") + "\\d{10}$", id));
                 Assert.Null(rows[1].ID2);
-                Assert.Equal(ProductLink(rows[0].ID1), Decode(rows[0].Img1));
-                Assert.Equal(ProductLink(rows[1].ID1), Decode(rows[1].Img1));
+                Assert.Equal(ProductLink(rows[0].ID1), Harness.Decode(rows[0].Img1));
+                Assert.Equal(ProductLink(rows[1].ID1), Harness.Decode(rows[1].Img1));
                 Assert.Equal("KF-35GW", rows[0].ProductName2);
                 Assert.Equal("示例电器有限公司", rows[0].CustomerName1);
                 Assert.Equal("合格证", rows[0].PrintLeftString1);
@@ -60,7 +60,7 @@ namespace Tests.Program
                 Assert.Equal(3, ids.Select(Guid.Parse).Distinct().Count());
                 Assert.Equal("包装数量: 12", rows[1].ServiceTel1);
                 Assert.Equal("示例电器有限公司", rows[0].CustomerName2);
-                string json = Decode(rows[0].Img2);
+                string json = Harness.Decode(rows[0].Img2);
                 Assert.Contains("\"i\":\"" + rows[0].ID2 + "\"", json);
                 Assert.Contains("\"p\":101", json);
                 Assert.Contains("\"pn\":\"KF-35GW\"", json);
@@ -77,7 +77,7 @@ namespace Tests.Program
                 Assert.EndsWith("\\Reports\\NewStyle\\BarcodeReport2.rpt", inner.Reports.Single().FileName);
                 List<PrintBarcodeRow> rows = Rows(inner);
                 Assert.Equal(2, rows.Count);
-                Assert.Equal(ProductLink(rows[1].ID2), Decode(rows[1].Img2));
+                Assert.Equal(ProductLink(rows[1].ID2), Harness.Decode(rows[1].Img2));
                 string first = rows[0].PrintBottomString1.Split('-')[0], last = rows[1].PrintBottomString2.Split('-')[0];
                 Assert.Equal(first + "-2", rows[0].PrintBottomString2);
                 Assert.NotEqual(first, last);
@@ -98,7 +98,7 @@ namespace Tests.Program
                 Assert.All(rows, r => Assert.Equal(r.ID1, r.ID2));
                 Assert.NotEqual(rows[0].ID1, rows[1].ID1);
                 Assert.Equal("包装数量: 2", rows[0].ServiceTel1);
-                Assert.Equal(ConfigurationManager.AppSettings["QFCWebSite"] + "/App/Package.aspx?Data=" + rows[1].ID1 + "|101|KF-35GW|空调|2", Decode(rows[1].Img2));
+                Assert.Equal(ConfigurationManager.AppSettings["QFCWebSite"] + "/App/Package.aspx?Data=" + rows[1].ID1 + "|101|KF-35GW|空调|2", Harness.Decode(rows[1].Img2));
             }
         }
 
@@ -123,7 +123,7 @@ namespace Tests.Program
                 List<PrintBarcodeRow> rows = Rows(ui);
                 Assert.Equal(2, rows.Count);
                 Assert.Equal(new[] { "A00007", "A00008", "A00009" }, new[] { rows[0].ID3, rows[0].ProductName3, rows[1].ID3 });
-                Assert.Equal(ProductLink(rows[0].ID2), Decode(rows[0].Img2));
+                Assert.Equal(ProductLink(rows[0].ID2), Harness.Decode(rows[0].Img2));
                 Assert.Equal("DJ-2437A", rows[1].ProductName1);
                 Assert.Equal("品名", rows[0].ProductCategoryName2);
                 Assert.Equal("序号", rows[1].ID4);
@@ -183,7 +183,7 @@ namespace Tests.Program
                 List<PrintBarcodeRow> rows = Rows(four);
                 Assert.Equal(2, rows.Count);
                 Assert.Equal(4, new[] { rows[0].ID1, rows[0].ID2, rows[0].ID3, rows[0].ID4 }.Distinct().Count());
-                Assert.Equal(ProductLink(rows[0].ID4), Decode(rows[0].Img4));
+                Assert.Equal(ProductLink(rows[0].ID4), Harness.Decode(rows[0].Img4));
                 Assert.Null(rows[1].ID2);
 
                 Ui one = Print(form, 101, d => Std(d, 2, 1, false));
@@ -215,7 +215,7 @@ namespace Tests.Program
                 Assert.Equal(2, rows.Count);
                 Assert.NotEqual(rows[0].ID1, rows[1].ID1);
                 Assert.All(rows, r => Assert.Equal(new[] { r.ID1, r.ID1, r.ID1 }, new[] { r.ID2, r.ID3, r.ID4 }));
-                Assert.Equal(ProductLink(rows[1].ID1), Decode(rows[1].Img4));
+                Assert.Equal(ProductLink(rows[1].ID1), Harness.Decode(rows[1].Img4));
             }
         }
 
@@ -229,7 +229,7 @@ namespace Tests.Program
                 Assert.Single(rows);
                 Assert.Matches("^69012345\\d{6}$", rows[0].ID1);
                 Assert.Equal(long.Parse(rows[0].ID1) + 1, long.Parse(rows[0].ID2));
-                string link = Decode(rows[0].Img1);
+                string link = Harness.Decode(rows[0].Img1);
                 Assert.Matches("/App/Product\\.aspx\\?Barcode=" + DateTime.Today.ToString("yyMMdd") + "\\d{10}$", link);
             }
         }
@@ -351,15 +351,6 @@ namespace Tests.Program
         static string ProductLink(string code)
         {
             return ConfigurationManager.AppSettings["BELRINORWebSite"] + "/App/Product.aspx?Barcode=" + code;
-        }
-
-        static string Decode(byte[] image)
-        {
-            using (Bitmap bmp = new Bitmap(new MemoryStream(image)))
-            {
-                Result result = new BarcodeReader().Decode(bmp);
-                return result == null ? null : result.Text;
-            }
         }
     }
 }
