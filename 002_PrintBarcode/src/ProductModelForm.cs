@@ -1437,8 +1437,8 @@ namespace PrintBarcode
         private void btnQuery_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            // Filters by the text in tbFind. Unlike BindData, it neither refreshes
-            // Config.LoginCustomer nor reapplies the column layout.
+            // Filters by the text in tbFind. Unlike BindData, it does not refresh
+            // Config.LoginCustomer.
             DataSet ds = ss.GetProductModelList2(Config.LoginUser.ID, tbFind.Text);
             if (ds == null)
             {
@@ -1446,6 +1446,7 @@ namespace PrintBarcode
                 return;
             }
             dgvBasicData.DataSource = ds.Tables[0];
+            SetdgvBasicDataWdith(dgvBasicData);
             Cursor.Current = Cursors.Default;
         }
 

@@ -26,20 +26,24 @@ namespace Tests.Program
         public void GarmentLabelsFromAnExcelOrderPrintOneLabelAPieceWithCareSymbols()
         {
             Harness.SignIn("admin");
-            string order = Sheet("order.xls", new object[] { "型号", "颜色", "尺码", "数量", "条码", "国标码", "备注" },
-                new object[] { "LYQ-2024", "红色", "M", 2, "", "", "" }, new object[] { "CS-2025", "白色", "XL", 1, "", "", "" });
+            string order = Sheet("order.xls", new object[] { "型号", "颜色", "尺码", "数量", "条码", "国标码", "备注", "品名" },
+                new object[] { "LYQ-2024", "红色", "M", 2, "", "", "", "连衣裙" }, new object[] { "CS-2025", "白色", "XL", 1, "", "", "", "衬衫" });
             int gridRows = 0;
+            string category = null;
             using (ProductModelForm form = Harness.Open(new ProductModelForm()))
             {
                 Ui ui = new Ui().OnFile(order).On<PrintFromExcelForm>(d =>
                 {
-                    gridRows = Harness.Field<DataGridView>(d, "dataGridViewX1").Rows.Count;
+                    DataGridView grid = Harness.Field<DataGridView>(d, "dataGridViewX1");
+                    gridRows = grid.Rows.Count;
+                    category = grid["品名", 1].FormattedValue.ToString();
                     Harness.Click(d, "btnOK_Click");
                 });
                 ui.Run(() => Harness.Click(form, "btnPrintFromExcel_Click"));
 
                 Assert.Empty(ui.Messages);
                 Assert.Equal(2, gridRows);
+                Assert.Equal("衬衫", category);
                 var report = ui.Reports.Single();
                 Assert.EndsWith("DressReport.rpt", report.FileName);
                 List<PrintDressRow> rows = (List<PrintDressRow>)report.DataSource;

@@ -15,7 +15,7 @@ namespace Tests.Program
             Assert.Equal("admin", Config.LoginUser.UserName);
             Assert.NotNull(Config.LoginCustomer);
 
-            Assert.Single(Harness.SignIn("admin", "wrong"));
+            Assert.Equal(new[] { "用户名或密码错误！" }, Harness.SignIn("admin", "wrong"));
             Assert.Null(Config.LoginUser);
         }
 
@@ -30,6 +30,8 @@ namespace Tests.Program
                 string first = grid["ProductModelName", 0].Value.ToString();
                 Harness.Field<TextBox>(form, "tbFind").Text = first;
                 Harness.Click(form, "btnQuery_Click");
+                Assert.False(grid.Columns["CustomFlag"].Visible);
+                Assert.True(grid.Rows.Count > 0);
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Contains(first, r.Cells["ProductModelName"].Value.ToString()));
             }
         }

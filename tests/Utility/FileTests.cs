@@ -114,7 +114,7 @@ namespace Tests.Utility
             try
             {
                 domain.DoCallBack(ReadSection);
-                Assert.Equal("wx01|3|0.5|9|2024-03-05|", domain.GetData("result"));
+                Assert.Equal("wx01|3|0.5|9|2024-03-05||none", domain.GetData("result"));
             }
             finally
             {
@@ -127,7 +127,7 @@ namespace Tests.Utility
             WxCfgMngr cfg = new WxCfgMngr();
             AppDomain.CurrentDomain.SetData("result", string.Join("|", cfg.MPAppID, cfg.GetValue("Retry", 0),
                 cfg.GetValue("Rate", 0d).ToString(System.Globalization.CultureInfo.InvariantCulture), cfg.GetValue("Missing", 9),
-                cfg.GetDateTimeValue("Since").ToString("yyyy-MM-dd"), cfg.AppSecret));
+                cfg.GetDateTimeValue("Since").ToString("yyyy-MM-dd"), cfg.AppSecret, cfg.GetValue("Missing", "none")));
         }
     }
 }

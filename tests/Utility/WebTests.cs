@@ -135,8 +135,7 @@ namespace Tests.Utility
             foreach (string c in new[] { "型号", "数量", "备注" }) dg.Columns.Add(new BoundColumn { DataField = c, HeaderText = c });
             dg.DataBind();
             WebHost.RunPage(page => GridViewToCSV.GenerateFile(page, dg, "labels.csv"));
-            // The grid's last column is left out.
-            Assert.Equal("型号,数量\r\nBX-100,24\r\nBX-200,12\r\n", WebHost.Written());
+            Assert.Equal("型号,数量,备注\r\nBX-100,24,a\r\nBX-200,12,b\r\n", WebHost.Written());
         }
     }
 }

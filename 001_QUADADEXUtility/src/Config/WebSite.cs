@@ -30,12 +30,9 @@ namespace QUADADEX.Utility.Config
         {
             return Section[name].ToValue(defaultVal);
         }
-        /// <summary>
-        /// defaultVal is not applied; a missing key returns null.
-        /// </summary>
         public string GetValue(string name, string defaultVal = "")
         {
-            return Section[name];
+            return Section[name] ?? defaultVal;
         }
 
         public DateTime GetDateTimeValue(string name)

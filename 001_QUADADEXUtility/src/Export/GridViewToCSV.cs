@@ -53,9 +53,7 @@ namespace QUADADEX.Utility.Export
         /// <param name="FileName">生成的文件名如:test.csv,注意中文的情况 </param>
         public static void GenerateFile(System.Web.UI.Page Page, DataGrid MyDataGrid, string FileName)
         {
-            // One less than the column count, so the grid's last column never appears in the
-            // header or the rows.
-            int colCount = MyDataGrid.Columns.Count - 1;
+            int colCount = MyDataGrid.Columns.Count;
 
             System.Web.HttpResponse Response = Page.Response;
 

@@ -14,7 +14,7 @@ namespace PrintBarcode.Import
     {
         /// <summary>
         /// 读取第一个工作表：第一行为列头，从第二行起每行一条订单明细，列依次为
-        /// 型号、颜色、尺码(简称)、打印数量、条码、国标码、备注。型号为空的行跳过。
+        /// 型号、颜色、尺码(简称)、打印数量、条码、国标码、备注、品名。型号为空的行跳过。
         /// 每个型号向服务查一次ID，未录入的型号ID为0，由打印窗口拒绝打印。
         /// </summary>
         /// <param name="path">Excel文件路径(.xls或.xlsx)</param>
@@ -70,7 +70,8 @@ namespace PrintBarcode.Import
                     Count = count,
                     Barcode = CellText(row, 4),
                     GBBarcode = CellText(row, 5),
-                    Remark = CellText(row, 6)
+                    Remark = CellText(row, 6),
+                    ProductCategoryName = CellText(row, 7)
                 });
             }
             if (order.Count == 0)
