@@ -37,21 +37,14 @@ namespace PrintBarcode
 
         private void DressPrintNumberForm_Load(object sender, EventArgs e)
         {
-            try
+            BrisaVel.Service ss = new VALSAREXWebService();
+            BrisaVel.DressSize[] sizes = ss.GetDressSizes();
+            if (sizes != null)
             {
-                BrisaVel.Service ss = new VALSAREXWebService();
-                BrisaVel.DressSize[] sizes = ss.GetDressSizes();
-                if (sizes != null)
+                foreach (BrisaVel.DressSize size in sizes)
                 {
-                    foreach (BrisaVel.DressSize size in sizes)
-                    {
-                        cbDressSize.Items.Add(new SizeItem(size));
-                    }
+                    cbDressSize.Items.Add(new SizeItem(size));
                 }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("获取尺码失败！" + ex.Message);
             }
             if (cbDressSize.Items.Count > 0)
             {

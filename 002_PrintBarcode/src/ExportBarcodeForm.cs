@@ -42,38 +42,32 @@ namespace PrintBarcode
         private void outPutExcel(string saveFilepath)
         {
             this.Cursor = Cursors.WaitCursor;
-            try
-            {
-                string exportFilename = Application.StartupPath + "//ExcelTemplate//BarcodeTemplate.xls";
 
-                ExcelHelper helper = new ExcelHelper(exportFilename);
-                helper.OutputFilePath = saveFilepath;
+            string exportFilename = Application.StartupPath + "//ExcelTemplate//BarcodeTemplate.xls";
 
-                // Data starts on row 3 of the template, below its title and header rows.
-                // Columns 1 to 6 follow the template's column order.
-                int row = 3;
-                string website = System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
-                for (int i = 0; i < dgData.RowCount; i++)
-                {
-                    int column = 1;
-                    string barcode = dgData["Barcode", i].Value.ToString().Trim();
-                    object productionDate = dgData["ProductionDate", i].Value;
-                    helper.SetCells(row, column++, dgData["ProductModelName", i].Value.ToString().Trim());
-                    helper.SetCells(row, column++, dgData["ProductCategoryName", i].Value.ToString().Trim());
-                    helper.SetCells(row, column++, barcode);
-                    helper.SetCells(row, column++, dgData["SerialNumber", i].Value.ToString().Trim());
-                    helper.SetCells(row, column++, productionDate is DateTime ? ((DateTime)productionDate).ToString("yyyy-MM-dd") : productionDate.ToString());
-                    helper.SetCells(row, column++, string.Format("{0}/App/Product.aspx?Barcode={1}", website, barcode));
-                    row++;
-                }
-                helper.SaveAsFile();
-                MessageBox.Show("导出EXCEL文件成功!");
-            }
-            catch (Exception ex)
+            ExcelHelper helper = new ExcelHelper(exportFilename);
+            helper.OutputFilePath = saveFilepath;
+
+            // Data starts on row 3 of the template, below its title and header rows.
+            // Columns 1 to 6 follow the template's column order.
+            int row = 3;
+            string website = System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
+            for (int i = 0; i < dgData.RowCount; i++)
             {
-                MessageBox.Show("导出EXCEL文件失败！" + ex.Message);
+                int column = 1;
+                string barcode = dgData["Barcode", i].Value.ToString().Trim();
+                object productionDate = dgData["ProductionDate", i].Value;
+                helper.SetCells(row, column++, dgData["ProductModelName", i].Value.ToString().Trim());
+                helper.SetCells(row, column++, dgData["ProductCategoryName", i].Value.ToString().Trim());
+                helper.SetCells(row, column++, barcode);
+                helper.SetCells(row, column++, dgData["SerialNumber", i].Value.ToString().Trim());
+                helper.SetCells(row, column++, productionDate is DateTime ? ((DateTime)productionDate).ToString("yyyy-MM-dd") : productionDate.ToString());
+                helper.SetCells(row, column++, string.Format("{0}/App/Product.aspx?Barcode={1}", website, barcode));
+                row++;
             }
+            helper.SaveAsFile();
             this.Cursor = Cursors.Default;
+            MessageBox.Show("导出EXCEL文件成功!");
         }
 
         private void ExportBarcodeForm_Load(object sender, EventArgs e)
@@ -101,10 +95,7 @@ namespace PrintBarcode
             {
                 MessageBox.Show("获取数据失败");
             }
-            finally
-            {
-                Cursor.Current = Cursors.Default;
-            }
+            Cursor.Current = Cursors.Default;
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace PrintBarcode
             InitializeComponent();
         }
 
-        public void btnLogin_Click(object sender, EventArgs e)
+        private void btnLogin_Click(object sender, EventArgs e)
         {
             string userName = txtUserName.Text.Trim();
             BrisaVel.LoginUser user;

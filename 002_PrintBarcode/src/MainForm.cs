@@ -19,13 +19,13 @@ namespace PrintBarcode
             this.Text = string.Format("条码打印 - {0}", Config.LoginUser.UserName);
         }
 
-        public void menuProductModel_Click(object sender, EventArgs e)
+        private void menuProductModel_Click(object sender, EventArgs e)
         {
             ProductModelForm frm = new ProductModelForm();
             frm.Show(this);
         }
 
-        public void menuSaleM_Click(object sender, EventArgs e)
+        private void menuSaleM_Click(object sender, EventArgs e)
         {
             SaleMForm frm = new SaleMForm();
             frm.Show(this);

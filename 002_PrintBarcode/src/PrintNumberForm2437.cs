@@ -47,9 +47,9 @@ namespace PrintBarcode
                 return;
             }
             int serialLen = 0;
-            if (!int.TryParse(txtSerialNumberLen.Text, out serialLen) || serialLen <= 0 || serialLen > 20)
+            if (!int.TryParse(txtSerialNumberLen.Text, out serialLen) || serialLen <= 0)
             {
-                MessageBox.Show("流水号位数请输入1到20之间的数值!");
+                MessageBox.Show("请输入大于0的流水号位数!");
                 return;
             }
             //保存参数

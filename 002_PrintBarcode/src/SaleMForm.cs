@@ -404,7 +404,7 @@ namespace PrintBarcode
                 DevComponents.DotNetBar.MessageBoxEx.Show("销售单号没有被传入！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            MessageBox.Show(string.Join(Environment.NewLine, new VALSAREXWebService().GetSaleBarcode(key)), "条码");
+            DevComponents.DotNetBar.MessageBoxEx.Show(string.Join(Environment.NewLine, new VALSAREXWebService().GetSaleBarcode(key)), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 }

@@ -131,17 +131,14 @@ namespace Aspose.Cells
             sheet.Sheet.AddMergedRegion(new CellRangeAddress(firstRow, firstRow + totalRows - 1, firstColumn, firstColumn + totalColumns - 1));
         }
 
-        /// <summary>The next cell, row by row after previousCell (or from the start when null),
-        /// whose text is inputString; null when there is none.</summary>
+        /// <summary>The first cell, row by row, whose text is inputString; null when there is none.</summary>
         public Cell FindString(string inputString, Cell previousCell)
         {
-            int startRow = previousCell == null ? 0 : previousCell.Row;
-            for (int r = startRow; r <= sheet.Sheet.LastRowNum; r++)
+            for (int r = 0; r <= sheet.Sheet.LastRowNum; r++)
             {
                 IRow row = sheet.Sheet.GetRow(r);
                 if (row == null) continue;
-                int startCol = previousCell != null && r == previousCell.Row ? previousCell.Column + 1 : 0;
-                for (int c = startCol; c < row.LastCellNum; c++)
+                for (int c = 0; c < row.LastCellNum; c++)
                 {
                     ICell cell = row.GetCell(c);
                     if (cell != null && cell.CellType == CellType.String && cell.StringCellValue == inputString)
@@ -165,16 +162,6 @@ namespace Aspose.Cells
         {
             Sheet = sheet;
             NCell = cell;
-        }
-
-        public int Row
-        {
-            get { return NCell.RowIndex; }
-        }
-
-        public int Column
-        {
-            get { return NCell.ColumnIndex; }
         }
 
         /// <summary>The cell's style; changing it restyles the cell.</summary>
@@ -238,7 +225,6 @@ namespace Aspose.Cells
 
         public TextAlignmentType HorizontalAlignment
         {
-            get { return Alignment ?? TextAlignmentType.Left; }
             set { Alignment = value; Apply(); }
         }
 
@@ -303,19 +289,16 @@ namespace Aspose.Cells
 
         public string Name
         {
-            get { return style.FontName; }
             set { style.FontName = value; style.Apply(); }
         }
 
         public int Size
         {
-            get { return style.FontSize ?? 0; }
             set { style.FontSize = value; style.Apply(); }
         }
 
         public bool IsBold
         {
-            get { return style.FontBold ?? false; }
             set { style.FontBold = value; style.Apply(); }
         }
     }
@@ -340,7 +323,6 @@ namespace Aspose.Cells
 
         public CellBorderType DiagonalStyle
         {
-            get { return style.Diagonal ?? CellBorderType.None; }
             set { style.Diagonal = value; style.Apply(); }
         }
     }

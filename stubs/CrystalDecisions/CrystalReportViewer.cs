@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.ReportSource;
 
 namespace CrystalDecisions.Windows.Forms
 {
@@ -28,7 +27,6 @@ namespace CrystalDecisions.Windows.Forms
         private readonly List<Block> blocks = new List<Block>();
         private readonly ToolStrip toolStrip = new ToolStrip();
         private readonly Panel page = new DoubleBufferedPanel();
-        private object reportSource;
         private ReportDocument report;
         private int printIndex;
 
@@ -47,33 +45,20 @@ namespace CrystalDecisions.Windows.Forms
         }
 
         /// <summary>
-        /// 显示的报表：ReportDocument、报表文件路径或 ICachedReport。
+        /// 显示的报表（ReportDocument）。
         /// </summary>
         public object ReportSource
         {
-            get { return reportSource; }
+            get { return report; }
             set
             {
-                reportSource = value;
-                if (value is string)
-                {
-                    report = new ReportDocument();
-                    report.Load((string)value);
-                }
-                else if (value is ICachedReport)
-                {
-                    report = ((ICachedReport)value).CreateReport();
-                }
-                else
-                {
-                    report = value as ReportDocument;
-                }
+                report = value as ReportDocument;
                 RefreshReport();
             }
         }
 
         /// <summary>
-        /// 按 ReportSource 得到的报表文档。
+        /// ReportSource 给出的报表文档。
         /// </summary>
         public ReportDocument Report
         {
@@ -92,12 +77,7 @@ namespace CrystalDecisions.Windows.Forms
             blocks.Clear();
             if (report != null)
             {
-                string path = report.FileName;
-                if (string.IsNullOrEmpty(path) && report is ReportClass)
-                {
-                    path = ((ReportClass)report).FullResourceName;
-                }
-                blocks.Add(new Block { Title = "报表：" + path });
+                blocks.Add(new Block { Title = "报表：" + report.FileName });
                 AddReport(report);
                 for (int i = 0; i < report.Subreports.Count; i++)
                 {

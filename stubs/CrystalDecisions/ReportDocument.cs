@@ -5,7 +5,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Reflection;
 
 namespace CrystalDecisions.CrystalReports.Engine
@@ -27,7 +26,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public string Name { get; set; }
 
         /// <summary>
-        /// SetDataSource 给出的数据源（列表、DataTable 或 DataSet）。
+        /// SetDataSource 给出的数据源（对象列表）。
         /// </summary>
         public object DataSource { get; private set; }
 
@@ -59,43 +58,18 @@ namespace CrystalDecisions.CrystalReports.Engine
             DataSource = enumerable;
         }
 
-        public void SetDataSource(DataTable dataTable)
-        {
-            DataSource = dataTable;
-        }
-
-        public void SetDataSource(DataSet dataSet)
-        {
-            DataSource = dataSet;
-        }
-
         public void SetParameterValue(string name, object val)
         {
             parameterValues[name] = val;
         }
 
-        public void Close()
-        {
-        }
-
         /// <summary>
-        /// 数据源的各行，每行是字段名到值的表（对象取公共属性和字段，表取各列；DBNull 为 null）。
+        /// 数据源的各行，每行是字段名到值的表（对象取公共属性和字段）。
         /// </summary>
         public IList<IDictionary<string, object>> GetRows()
         {
             List<IDictionary<string, object>> rows = new List<IDictionary<string, object>>();
-            if (DataSource is DataSet)
-            {
-                foreach (DataTable table in ((DataSet)DataSource).Tables)
-                {
-                    AddRows(rows, table);
-                }
-            }
-            else if (DataSource is DataTable)
-            {
-                AddRows(rows, (DataTable)DataSource);
-            }
-            else if (DataSource is IEnumerable)
+            if (DataSource is IEnumerable)
             {
                 foreach (object item in (IEnumerable)DataSource)
                 {
@@ -119,24 +93,10 @@ namespace CrystalDecisions.CrystalReports.Engine
             }
             return rows;
         }
-
-        private static void AddRows(List<IDictionary<string, object>> rows, DataTable table)
-        {
-            foreach (DataRow dataRow in table.Rows)
-            {
-                Dictionary<string, object> row = new Dictionary<string, object>();
-                foreach (DataColumn column in table.Columns)
-                {
-                    object value = dataRow[column];
-                    row[column.ColumnName] = value is System.DBNull ? null : value;
-                }
-                rows.Add(row);
-            }
-        }
     }
 
     /// <summary>
-    /// 报表的子报表；按名称或位置取，第一次取时建立。
+    /// 报表的子报表；按位置取，第一次取时建立。
     /// </summary>
     public class Subreports
     {
@@ -156,20 +116,6 @@ namespace CrystalDecisions.CrystalReports.Engine
                     reports.Add(new ReportDocument { Name = "Subreport" + (reports.Count + 1) });
                 }
                 return reports[index];
-            }
-        }
-
-        public ReportDocument this[string name]
-        {
-            get
-            {
-                ReportDocument report = reports.Find(r => r.Name == name);
-                if (report == null)
-                {
-                    report = new ReportDocument { Name = name };
-                    reports.Add(report);
-                }
-                return report;
             }
         }
     }
@@ -205,11 +151,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             new Section("Section1"), new Section("Section2"), new Section("Section3"), new Section("Section4"), new Section("Section5")
         };
-
-        public int Count
-        {
-            get { return sections.Length; }
-        }
 
         public Section this[int index]
         {

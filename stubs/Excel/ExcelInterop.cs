@@ -85,11 +85,6 @@ namespace Microsoft.Office.Interop.Excel
             get { return open.Count == 0 ? null : open[open.Count - 1]; }
         }
 
-        public int Count
-        {
-            get { return open.Count; }
-        }
-
         /// <summary>Opens a workbook file; only the file name is used.</summary>
         public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password,
             object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable,
@@ -241,12 +236,12 @@ namespace Microsoft.Office.Interop.Excel
             get { return book.Book.NumberOfSheets; }
         }
 
-        /// <summary>The sheet at a 1-based index, or by name.</summary>
+        /// <summary>The sheet at a 1-based index.</summary>
         public object this[object Index]
         {
             get
             {
-                int i = Index is string ? book.Book.GetSheetIndex((string)Index) + 1 : Convert.ToInt32(Index);
+                int i = Convert.ToInt32(Index);
                 if (i < 1 || i > Count) throw new ArgumentOutOfRangeException("Index", Index, "Invalid sheet index.");
                 return new Worksheet(book, book.Book.GetSheetAt(i - 1));
             }
@@ -337,7 +332,6 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Setting a two-dimensional array writes one element to each cell of the range.</summary>
         public object FormulaArray
         {
-            get { return get_Value(null); }
             set
             {
                 Array arr = value as Array;
@@ -356,19 +350,10 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>One cell: its value (null when blank); more cells: a 1-based object[,].</summary>
+        /// <summary>The top-left cell's value (null when blank).</summary>
         public object get_Value(object RangeValueDataType)
         {
-            if (Rows == 1 && Columns == 1) return Read(GetCell(Row, Column, false));
-            Array values = Array.CreateInstance(typeof(object), new int[] { Rows, Columns }, new int[] { 1, 1 });
-            for (int r = 0; r < Rows; r++)
-            {
-                for (int c = 0; c < Columns; c++)
-                {
-                    values.SetValue(Read(GetCell(Row + r, Column + c, false)), r + 1, c + 1);
-                }
-            }
-            return values;
+            return Read(GetCell(Row, Column, false));
         }
 
         /// <summary>Writes the value to every cell of the range.</summary>
@@ -466,7 +451,6 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>Text starting with "=" becomes a formula, as when typed into Excel.</summary>
         private static void Write(ICell cell, object value)
         {
             if (value == null || value is DBNull)
@@ -475,9 +459,7 @@ namespace Microsoft.Office.Interop.Excel
             }
             else if (value is string)
             {
-                string s = (string)value;
-                if (s.Length > 1 && s[0] == '=') cell.SetCellFormula(s.Substring(1));
-                else cell.SetCellValue(s);
+                cell.SetCellValue((string)value);
             }
             else if (value is bool)
             {

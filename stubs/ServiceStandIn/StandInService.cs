@@ -74,7 +74,7 @@ namespace ServiceStandIn
             {
                 return null;
             }
-            return new LoginUser { ID = u.ID, UserName = u.UserName, RealName = u.RealName, Mobile = u.Mobile, Customer = u.Customer, Type = 1, Status = 1 };
+            return new LoginUser { ID = u.ID, UserName = u.UserName, RealName = u.RealName, Mobile = u.Mobile, Customer = u.Customer };
         }
 
         public Customer GetCustomer(int customerID)
@@ -314,7 +314,7 @@ namespace ServiceStandIn
                 PrintBarcodeRows = o.Codes.Select(x => new PrintBarcodeItem
                 {
                     ID = x.Barcode, ProductName = x.Model.ProductModelName, ProductCategoryName = x.Model.ProductCategoryName, CustomerName = c.CustomerName, ServiceTel = c.ServiceTel,
-                    PrintLeftString = x.Model.PrintLeftString, PrintBottomString = x.Model.PrintBottomString, PrintProductName = true, ProductModelID = x.Model.ID, RunningNumber = x.Serial,
+                    PrintLeftString = x.Model.PrintLeftString, PrintBottomString = x.Model.PrintBottomString, ProductModelID = x.Model.ID,
                 }).ToArray()
             };
         }

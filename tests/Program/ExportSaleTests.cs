@@ -174,8 +174,8 @@ namespace Tests.Program
             Harness.SignIn("admin");
             using (MainForm main = Harness.Open(new MainForm()))
             {
-                main.menuProductModel_Click(main, EventArgs.Empty);
-                main.menuSaleM_Click(main, EventArgs.Empty);
+                Harness.Click(main, "menuProductModel_Click");
+                Harness.Click(main, "menuSaleM_Click");
                 Application.DoEvents();
                 ProductModelForm models = main.OwnedForms.OfType<ProductModelForm>().Single();
                 Assert.True(Harness.Field<DataGridView>(models, "dgvBasicData").Rows.Count > 1);

@@ -50,7 +50,7 @@ namespace Tests.Program
                 Field<TextBox>(form, "txtUserName").Text = userName;
                 Field<TextBox>(form, "txtPassword").Text = password;
                 Ui ui = new Ui();
-                ui.Run(() => form.btnLogin_Click(form, EventArgs.Empty));
+                ui.Run(() => Click(form, "btnLogin_Click"));
                 return ui.Messages;
             }
         }

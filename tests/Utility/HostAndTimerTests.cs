@@ -71,11 +71,19 @@ namespace Tests.Utility
             QuickTimer timer = new QuickTimer();
             int ticks = 0;
             timer.Tick += (s, e) => ticks++;
-            DateTime now = DateTime.Now;
-            timer.Hour = now.Hour;
-            timer.Minute = now.Minute;
-            timer.Enabled = true;
-            Assert.True(Pump(() => ticks > 0, 3000));
+            DateTime now;
+            int tries = 0;
+            do
+            {
+                now = DateTime.Now;
+                timer.Hour = now.Hour;
+                timer.Minute = now.Minute;
+                timer.Enabled = true;
+                Pump(() => ticks > 0, 3000);
+            }
+            // The clock's minute may change before the first tick: then try once more.
+            while (ticks == 0 && DateTime.Now.Minute != now.Minute && ++tries < 2);
+            Assert.Equal(1, ticks);
             Assert.False(timer.Enabled);
 
             timer.Minute = (now.Minute + 30) % 60;

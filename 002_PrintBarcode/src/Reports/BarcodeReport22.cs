@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace PrintBarcode.Reports
@@ -31,39 +30,6 @@ namespace PrintBarcode.Reports
             // found at load time.
             get { return "PrintBarcode.Reports.BarcodeReport22.rpt"; }
             set { }
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section1
-        {
-            // Sections are taken by position, so the layout must keep at least five sections in
-            // this order. Otherwise these getters throw.
-            get { return ReportDefinition.Sections[0]; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
-        public Section Section2
-        {
-            get { return ReportDefinition.Sections[1]; }
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section3
-        {
-            get { return ReportDefinition.Sections[2]; }
-        }
-
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section4
-        {
-            get { return ReportDefinition.Sections[3]; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
-        public Section Section5
-        {
-            get { return ReportDefinition.Sections[4]; }
         }
     }
 }
