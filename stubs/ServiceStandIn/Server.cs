@@ -16,8 +16,8 @@ using PrintBarcode.BrisaVel;
 namespace ServiceStandIn
 {
     /// <summary>
-    /// Serves http://127.0.0.1:PORT/Service.asmx from Start(port) until Stop(); the data is seeded from
-    /// SeedData.xml beside this assembly on every Start and kept in memory.
+    /// Serves http://127.0.0.1:PORT/Service.asmx from Start(port) until the process ends; the data is seeded
+    /// from SeedData.xml beside this assembly on every Start and kept in memory.
     /// </summary>
     public class Server
     {
@@ -25,7 +25,6 @@ namespace ServiceStandIn
         private const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
         private static readonly Dictionary<string, XmlSerializer> serializers = new Dictionary<string, XmlSerializer>();
         private HttpListener listener;
-        private Thread thread;
         private StandInService service;
 
         public void Start(int port)
@@ -40,14 +39,7 @@ namespace ServiceStandIn
             listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            thread = new Thread(Loop) { IsBackground = true };
-            thread.Start();
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-            thread.Join();
+            new Thread(Loop) { IsBackground = true }.Start();
         }
 
         private void Loop()
@@ -61,7 +53,7 @@ namespace ServiceStandIn
                 }
                 catch (Exception)
                 {
-                    return; // the listener was closed by Stop()
+                    return; // the listener is closed
                 }
                 try
                 {

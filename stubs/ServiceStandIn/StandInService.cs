@@ -143,7 +143,7 @@ namespace ServiceStandIn
         public PrintProductModelResult PrintProductNew(string barcode, int customerID)
         {
             UserRow u = Caller();
-            string error = u == null ? "用户名或密码错误" : !u.PrintBarcode ? "没有二维码打印权限" : u.Customer != customerID ? "不能打印其他客户的条码" : null;
+            string error = Refusal(u, false) ?? (u.Customer != customerID ? "不能打印其他客户的条码" : null);
             CodeRow code = codes.FirstOrDefault(c => c.Barcode == barcode && c.Model.Customer == customerID);
             if (error == null && code == null)
             {
@@ -211,7 +211,7 @@ namespace ServiceStandIn
         public PrintProductModelResult PrintPackBarcode(string packStartNumber, string packEndNumber, int customerID, int productModelID)
         {
             UserRow u = Caller();
-            string error = u == null ? "用户名或密码错误" : !u.PrintBarcode ? "没有二维码打印权限" : u.Customer != customerID ? "不能打印其他客户的包装标签" : null;
+            string error = Refusal(u, false) ?? (u.Customer != customerID ? "不能打印其他客户的包装标签" : null);
             if (error != null)
             {
                 return Fail<PrintProductModelResult>(error);
@@ -294,7 +294,7 @@ namespace ServiceStandIn
         {
             UserRow u = Caller();
             OrderRow o = Order(saleMID);
-            string error = u == null ? "用户名或密码错误" : !u.PrintBarcode ? "没有二维码打印权限" : o == null ? "销售单不存在" : null;
+            string error = Refusal(u, false) ?? (o == null ? "销售单不存在" : null);
             if (error != null)
             {
                 return new PrintBarcodeItemsResult { error = 1, message = error, PrintBarcodeRows = new PrintBarcodeItem[0] };
@@ -378,8 +378,8 @@ namespace ServiceStandIn
         public Result AddUpdateDressProductModel(ProductDressModel model)
         {
             UserRow u = Caller();
-            string error = u == null ? "用户名或密码错误" : !u.PrintDress ? "没有服装打印权限"
-                : model == null || model.productmodel == null || string.IsNullOrWhiteSpace(model.productmodel.ProductModelName) ? "产品型号名称不能为空" : null;
+            string error = Refusal(u, true)
+                ?? (model == null || model.productmodel == null || string.IsNullOrWhiteSpace(model.productmodel.ProductModelName) ? "产品型号名称不能为空" : null);
             if (error != null)
             {
                 return Fail<Result>(error);
@@ -418,9 +418,9 @@ namespace ServiceStandIn
             return u == null ? null : orders.FirstOrDefault(o => o.ID == saleMID && o.Customer == u.Customer);
         }
 
-        private string CheckModel(UserRow u, int productModelID, int count, bool dress, out ModelRow m)
+        /// <summary>The refusal for a caller who is not signed in or lacks the (garment or QR) print right; null otherwise.</summary>
+        private static string Refusal(UserRow u, bool dress)
         {
-            models.TryGetValue(productModelID, out m);
             if (u == null)
             {
                 return "用户名或密码错误";
@@ -428,6 +428,17 @@ namespace ServiceStandIn
             if (dress ? !u.PrintDress : !u.PrintBarcode)
             {
                 return dress ? "没有服装打印权限" : "没有二维码打印权限";
+            }
+            return null;
+        }
+
+        private string CheckModel(UserRow u, int productModelID, int count, bool dress, out ModelRow m)
+        {
+            models.TryGetValue(productModelID, out m);
+            string refusal = Refusal(u, dress);
+            if (refusal != null)
+            {
+                return refusal;
             }
             if (count <= 0)
             {
