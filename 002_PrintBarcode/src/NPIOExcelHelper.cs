@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 
 namespace PrintBarcode
 {
@@ -17,7 +15,7 @@ namespace PrintBarcode
         /// <summary>
         /// 构造
         /// </summary>
-        /// <param name="fileName">Excel文件路径，按扩展名区分.xls和.xlsx</param>
+        /// <param name="fileName">Excel文件路径(.xls或.xlsx)</param>
         public NPIOExcelHelper(string fileName)
         {
             this.fileName = fileName;
@@ -36,14 +34,7 @@ namespace PrintBarcode
                 IWorkbook workbook;
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    if (fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
-                    {
-                        workbook = new XSSFWorkbook(fs);
-                    }
-                    else
-                    {
-                        workbook = new HSSFWorkbook(fs);
-                    }
+                    workbook = WorkbookFactory.Create(fs);
                 }
                 ISheet sheet = null;
                 if (!string.IsNullOrEmpty(sheetName))

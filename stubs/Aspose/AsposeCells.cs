@@ -1,7 +1,7 @@
 // Stand-in for Aspose.Cells (a paid library, not used here), with just the members
 // QUADADEX.Utility's DataTableToExcel calls: Workbook Open / Worksheets[0] / Save, Worksheet.Cells
 // and AutoFitColumn, Cells indexer / Merge / FindString, Cell.PutValue and Style. The work is done
-// with NPOI: the template is opened by extension (.xlsx/.xlsm as XSSF, else HSSF), cells are really
+// with NPOI: the template is opened by WorkbookFactory (.xls or .xlsx by content), cells are really
 // written and styled, and Save writes the workbook in its own format. Indexes are 0-based as in Aspose.
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using NPOI.XSSF.UserModel;
 
 namespace Aspose.Cells
 {
@@ -49,8 +48,7 @@ namespace Aspose.Cells
         {
             using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                string ext = Path.GetExtension(fileName).ToLowerInvariant();
-                Book = ext == ".xlsx" || ext == ".xlsm" ? (IWorkbook)new XSSFWorkbook(fs) : new HSSFWorkbook(fs);
+                Book = WorkbookFactory.Create(fs);
             }
             StyleCache.Clear();
         }

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Excel (the Excel host program driven over COM), with just
 // the members QUADADEX.Utility's ExcelHelper calls. There is no Excel and no COM here: the workbook
-// really opens the template with NPOI (.xlsx/.xlsm as XSSF, anything else as HSSF, by extension),
+// really opens the template with NPOI (WorkbookFactory tells .xls from .xlsx by the file's content),
 // keeps the cells that are written, and SaveAs really writes them: in the workbook's own format,
 // or as CSV, tab-separated text or an HTML table for those formats. Indexes are 1-based as in Excel.
 using System;
@@ -8,10 +8,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
-using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -93,8 +91,7 @@ namespace Microsoft.Office.Interop.Excel
             IWorkbook book;
             using (FileStream fs = new FileStream(Filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                string ext = Path.GetExtension(Filename).ToLowerInvariant();
-                book = ext == ".xlsx" || ext == ".xlsm" ? (IWorkbook)new XSSFWorkbook(fs) : new HSSFWorkbook(fs);
+                book = WorkbookFactory.Create(fs);
             }
             Workbook wb = new Workbook(this, book);
             open.Add(wb);
