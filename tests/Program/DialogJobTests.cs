@@ -122,7 +122,7 @@ namespace Tests.Program
             Harness.SignIn("admin");
             using (ProductModelForm form = Harness.Open(new ProductModelForm()))
             {
-                SelectModel(form, "LYQ-2024");
+                Harness.Select(Harness.Field<DataGridView>(form, "dgvBasicData"), "ProductModelName", "LYQ-2024");
                 Ui ui = new Ui().On<DressPrintNumberForm>(d =>
                 {
                     Harness.Field<TextBox>(d, "tbNumber").Text = "3";
@@ -228,7 +228,7 @@ namespace Tests.Program
             string file = Sheet("69.xls", null, new object[] { "SN001" }, new object[] { longSerial });
             using (ProductModelForm form = Harness.Open(new ProductModelForm()))
             {
-                SelectModel(form, "KF-35GW");
+                Harness.Select(Harness.Field<DataGridView>(form, "dgvBasicData"), "ProductModelName", "KF-35GW");
                 Ui ui = new Ui().OnFile(file).On<Barcode69PrintForm>(d =>
                 {
                     Harness.Click(d, "btnSelectFile_Click");
@@ -257,7 +257,7 @@ namespace Tests.Program
         {
             using (ProductModelForm form = Harness.Open(new ProductModelForm()))
             {
-                SelectModel(form, model);
+                Harness.Select(Harness.Field<DataGridView>(form, "dgvBasicData"), "ProductModelName", model);
                 Ui ui = new Ui().OnFile(file).On<ImportBarcodePrintForm>(d =>
                 {
                     Harness.Click(d, "btnSelectFile_Click");
@@ -280,12 +280,6 @@ namespace Tests.Program
             Harness.Settings["ShowHeGeZhen"] = false;
             Harness.Settings["ShowProductDate"] = false;
             Harness.Settings["PrintSerialNumber"] = false;
-        }
-
-        static void SelectModel(ProductModelForm form, string model)
-        {
-            DataGridView grid = Harness.Field<DataGridView>(form, "dgvBasicData");
-            Harness.Select(grid, grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ProductModelName"].Value.ToString() == model).Index);
         }
 
         /// <summary>An .xls in a temp folder: an optional header row, then the rows (ints as numbers).</summary>

@@ -141,8 +141,7 @@ namespace Tests.Program
             using (SaleMForm form = Harness.Open(new SaleMForm()))
             {
                 DataGridView orders = Harness.Field<DataGridView>(form, "dgvBasicData");
-                int index = orders.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Number"].Value.ToString() == "XS20240001").Index;
-                Harness.Select(orders, index);
+                int index = Harness.Select(orders, "Number", "XS20240001");
                 typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(orders, new object[] { new DataGridViewCellEventArgs(1, index) });
                 DataGridView lines = Harness.Field<DataGridView>(form, "dgvDetailedData");
@@ -216,7 +215,7 @@ namespace Tests.Program
                 }
                 using (SaleMForm form = Harness.Open(new SaleMForm()))
                 {
-                    Harness.Select(Harness.Field<DataGridView>(form, "dgvBasicData"), 0);
+                    Harness.Select(Harness.Field<DataGridView>(form, "dgvBasicData"), "Number", "XS20240001");
                     Harness.Click(form, "toolPrint_Click");
                 }
             });

@@ -114,12 +114,14 @@ namespace Tests.Program
             }
         }
 
-        /// <summary>Makes row <paramref name="rowIndex"/> of the grid the selected one.</summary>
-        public static void Select(DataGridView grid, int rowIndex)
+        /// <summary>Makes the one row whose <paramref name="column"/> shows <paramref name="value"/> the selected one; gives its index.</summary>
+        public static int Select(DataGridView grid, string column, string value)
         {
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[column].Value.ToString() == value);
             grid.ClearSelection();
-            grid.CurrentCell = grid.Rows[rowIndex].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             grid.CurrentCell.Selected = true;
+            return row.Index;
         }
     }
 

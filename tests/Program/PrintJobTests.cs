@@ -281,8 +281,7 @@ namespace Tests.Program
 
         static void Select(ProductModelForm form, int modelId)
         {
-            DataGridView grid = Harness.Field<DataGridView>(form, "dgvBasicData");
-            Harness.Select(grid, grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == modelId.ToString()).Index);
+            Harness.Select(Harness.Field<DataGridView>(form, "dgvBasicData"), "ID", modelId.ToString());
         }
 
         /// <summary>Selects the model, presses print, fills the dialog with <paramref name="set"/> and presses OK.</summary>
