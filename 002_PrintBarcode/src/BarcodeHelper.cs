@@ -49,7 +49,7 @@ namespace PrintBarcode
             r.Alignment = BarcodeLib.AlignmentPositions.CENTER;
             r.LabelPosition = LabelPositions.BOTTOMCENTER;
             r.ImageFormat = System.Drawing.Imaging.ImageFormat.Jpeg;
-            Font f = new Font("verdana", 10.0F);
+            using Font f = new Font("verdana", 10.0F);
             r.LabelFont = f;
             r.Height = 60;
             r.Width = 148;
@@ -94,11 +94,11 @@ namespace PrintBarcode
 
         public byte[] GenQRCodeImg(string code)
         {
-            // When IsUniCode flags the text, it is encoded as UTF-16 (Encoding.Unicode), otherwise
-            // as ASCII. Both paths use version 6 in byte mode.
+            // When IsUniCode flags the text, it is encoded as UTF-8, otherwise as ASCII. Both paths
+            // use version 6 in byte mode.
             if (ThoughtWorks.QRCode.Codec.Util.QRCodeUtility.IsUniCode(code))
             {
-                return GenQRCodeImg(code, System.Text.Encoding.Unicode, 6, QRCodeEncoder.ENCODE_MODE.BYTE);
+                return GenQRCodeImg(code, System.Text.Encoding.UTF8, 6, QRCodeEncoder.ENCODE_MODE.BYTE);
             }
             else
             {
@@ -109,7 +109,7 @@ namespace PrintBarcode
         {
             if (ThoughtWorks.QRCode.Codec.Util.QRCodeUtility.IsUniCode(code))
             {
-                return GenQRCodeImg2(code, System.Text.Encoding.Unicode, 6, QRCodeEncoder.ENCODE_MODE.BYTE);
+                return GenQRCodeImg2(code, System.Text.Encoding.UTF8, 6, QRCodeEncoder.ENCODE_MODE.BYTE);
             }
             else
             {
@@ -150,7 +150,7 @@ namespace PrintBarcode
             // Error correction level H still reads with about 30% of modules covered, which leaves
             // room for the pasted logo.
             qrCodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.H;
-            System.Drawing.Bitmap image = qrCodeEncoder.Encode(code, encoding);
+            using System.Drawing.Bitmap image = qrCodeEncoder.Encode(code, encoding);
             if (PrintLogo)  //增加LOGO
             {
                 string bundlepathtemp = Application.StartupPath + @"\Images\qrcode\logo25.png";
@@ -160,7 +160,7 @@ namespace PrintBarcode
                 }
                 if (File.Exists(bundlepathtemp))
                 {
-                    System.Drawing.Bitmap bit = new System.Drawing.Bitmap(bundlepathtemp);
+                    using System.Drawing.Bitmap bit = new System.Drawing.Bitmap(bundlepathtemp);
                     // The logo is pasted pixel by pixel, centred on the code. Top also uses the
                     // width, which holds because the QR image is square. The logo must be no
                     // larger than the code image, or SetPixel throws. Example: a 74-pixel code
@@ -226,7 +226,7 @@ namespace PrintBarcode
                 }
                 if (File.Exists(bundlepathtemp))
                 {
-                    System.Drawing.Bitmap bit = new System.Drawing.Bitmap(bundlepathtemp);
+                    using System.Drawing.Bitmap bit = new System.Drawing.Bitmap(bundlepathtemp);
                     int left = (image.Width - bit.Width) / 2;
                     int top = (image.Width - bit.Width) / 2;
                     for (int x = 0; x < bit.Width; x++)
@@ -248,7 +248,7 @@ namespace PrintBarcode
         public byte[] GenQRCodeImg(string code, System.Text.Encoding encoding, int QRCodeVersion, QRCodeEncoder.ENCODE_MODE codeEncoder)
         {
             // A null bitmap from an empty code passes through ImageToBytes as null.
-            System.Drawing.Bitmap image = GenQRCodeImg2(code, encoding, QRCodeVersion, codeEncoder);
+            using System.Drawing.Bitmap image = GenQRCodeImg2(code, encoding, QRCodeVersion, codeEncoder);
             return ImageToBytes(image, System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
@@ -266,10 +266,9 @@ namespace PrintBarcode
             {
                 return null;
             }
-            System.Drawing.Image image;
             BarcodeLib.TYPE codeType = BarcodeLib.TYPE.Code128H;
             BarcodeLib.Barcode barcode = new BarcodeLib.Barcode();
-            Font f = new Font("verdana", 10.0F);
+            using Font f = new Font("verdana", 10.0F);
             barcode.BackColor = Color.White;
             barcode.ForeColor = Color.Black;
             barcode.IncludeLabel = true;
@@ -279,7 +278,7 @@ namespace PrintBarcode
             barcode.LabelFont = f;
             barcode.Height = height;
             barcode.Width = width;
-            image = barcode.Encode(codeType, code);
+            using System.Drawing.Image image = barcode.Encode(codeType, code);
             return ImageToBytes(image, System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 

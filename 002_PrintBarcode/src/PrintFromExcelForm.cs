@@ -86,9 +86,10 @@ namespace PrintBarcode
                 int dressModelID = 0;
                 //根据打印标签数量逐行打印标签
                 int washings = 0;
+                // Kept across lines of the same model, whose care symbols are read only once.
+                int[] washingMethodIDs = new int[] { };
                 foreach (OrderDetail row in order)
                 {
-                    int[] washingMethodIDs = new int[] { };
                     if (row.ProductModelID != dressModelID)
                     {
                         mdindex++;

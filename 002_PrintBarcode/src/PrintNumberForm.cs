@@ -239,9 +239,9 @@ namespace PrintBarcode
 
             if(txtRunningNumber.Visible == true)
             {
-                // The running number is stored per product model ID and read back by
-                // PrintNumberForm_Load.
-                UserLocalConfigSettings.Instance.WriteSetting(productModelId, currentNumber + "");
+                // The running number (1167's serial as typed) is stored per product model ID and
+                // read back by PrintNumberForm_Load.
+                UserLocalConfigSettings.Instance.WriteSetting(productModelId, Config.LoginUser.Customer.Value == 1167 ? txtRunningNumber.Text : currentNumber + "");
             }
             // 包装标签2包流水号                      
             if (pnlPack.Enabled == true)
@@ -251,7 +251,10 @@ namespace PrintBarcode
                 // Validated above under the same pnlPack.Enabled condition.
                 PrintBarcode.Properties.Settings.Default.PackDoubleCount = int.Parse(txtPackDoubleNumber.Text);
             }
-            PrintBarcode.Properties.Settings.Default.RepeatFlag = cbRepeat.Checked;
+            if (panel1.Visible == true)
+            {
+                PrintBarcode.Properties.Settings.Default.RepeatFlag = cbRepeat.Checked;
+            }
 
             // Persists all assigned defaults so they preload the next time the dialog opens.
             PrintBarcode.Properties.Settings.Default.Save();
@@ -467,10 +470,14 @@ namespace PrintBarcode
             {
                 cbPageSize.Enabled = false;
             }
-            // Custom text and QR options apply only to plain labels.
-            // cbPageSize_SelectedIndexChanged may disable some of them again when the size is
+            // Custom text and QR options apply only to plain labels, and
+            // cbPageSize_SelectedIndexChanged then disables some of them again when the size is
             // above 2.
             cbShowQR.Enabled = txtHeGeZhenCustomStr.Enabled = txtOutFactoryCustomStr.Enabled = cbShowHegeZhen.Enabled = cbShowProuctDate.Enabled = cbCustom3.Enabled = cbCustom4.Enabled = rbBarcodeType1.Checked;
+            if (rbBarcodeType1.Checked == true)
+            {
+                this.cbPageSize_SelectedIndexChanged(null, null);
+            }
         }
 
         private void cbPageSize_SelectedIndexChanged(object sender, EventArgs e)

@@ -2069,14 +2069,14 @@ namespace PrintBarcode
                 {
                     PrintBarcodeRow row = new PrintBarcodeRow();
                     row.PrintSerialNumber = PrintSerialNumber;
-                    row.ID1 = row.ID2 = row.ID3 = row.ID4 = barcodeSet.Tables[0].Rows[0][0].ToString();
-                    row.Img1 = row.Img2 = row.Img3 = row.Img4 = qrCodeHelper.GenQRCodeImg(qrCodeHelper.GetQRCodeString(row.ID1, barcodeSet.Tables[0].Rows[0][7].ToString(), false, false));
-                    row.ProductName1 = row.ProductName2 = row.ProductName3 = row.ProductName4 = barcodeSet.Tables[0].Rows[0][1].ToString();
-                    row.ProductCategoryName1 = row.ProductCategoryName2 = row.ProductCategoryName3 = row.ProductCategoryName4 = barcodeSet.Tables[0].Rows[0][2].ToString();
-                    row.CustomerName1 = row.CustomerName2 = row.CustomerName3 = row.CustomerName4 = barcodeSet.Tables[0].Rows[0][3].ToString();
-                    row.ServiceTel1 = row.ServiceTel2 = row.ServiceTel3 = row.ServiceTel4 = barcodeSet.Tables[0].Rows[0][4].ToString();
-                    row.PrintLeftString1 = row.PrintLeftString2 = row.PrintLeftString3 = row.PrintLeftString4 = barcodeSet.Tables[0].Rows[0][5].ToString();
-                    row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = barcodeSet.Tables[0].Rows[0][6].ToString();
+                    row.ID1 = row.ID2 = row.ID3 = row.ID4 = barcodeSet.Tables[0].Rows[i][0].ToString();
+                    row.Img1 = row.Img2 = row.Img3 = row.Img4 = qrCodeHelper.GenQRCodeImg(qrCodeHelper.GetQRCodeString(row.ID1, barcodeSet.Tables[0].Rows[i][7].ToString(), false, false));
+                    row.ProductName1 = row.ProductName2 = row.ProductName3 = row.ProductName4 = barcodeSet.Tables[0].Rows[i][1].ToString();
+                    row.ProductCategoryName1 = row.ProductCategoryName2 = row.ProductCategoryName3 = row.ProductCategoryName4 = barcodeSet.Tables[0].Rows[i][2].ToString();
+                    row.CustomerName1 = row.CustomerName2 = row.CustomerName3 = row.CustomerName4 = barcodeSet.Tables[0].Rows[i][3].ToString();
+                    row.ServiceTel1 = row.ServiceTel2 = row.ServiceTel3 = row.ServiceTel4 = barcodeSet.Tables[0].Rows[i][4].ToString();
+                    row.PrintLeftString1 = row.PrintLeftString2 = row.PrintLeftString3 = row.PrintLeftString4 = barcodeSet.Tables[0].Rows[i][5].ToString();
+                    row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = barcodeSet.Tables[0].Rows[i][6].ToString();
                     if (Properties.Settings.Default.ShowHeGeZhen)
                     {
                         row.PrintLeftString1 = "合格证";
@@ -2087,7 +2087,7 @@ namespace PrintBarcode
                     }
                     if (Properties.Settings.Default.ShowProductDate)
                     {
-                        row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = Convert.ToDateTime(barcodeSet.Tables[0].Rows[0][8]).ToString("yyyy-MM-dd");
+                        row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = Convert.ToDateTime(barcodeSet.Tables[0].Rows[i][8]).ToString("yyyy-MM-dd");
                         if (!string.IsNullOrEmpty(Properties.Settings.Default.OutFactoryCustomStr))
                         {
                             row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = Properties.Settings.Default.OutFactoryCustomStr;
@@ -2112,7 +2112,7 @@ namespace PrintBarcode
                             row.CustomerName1 = barcodeSet.Tables[0].Rows[i][11].ToString();
                             row.CustomerName3 = barcodeSet.Tables[0].Rows[i][12].ToString();
                             row.CustomerName2 = barcodeSet.Tables[0].Rows[i][13].ToString();
-                            row.ID1 = barcodeSet.Tables[0].Rows[0][0].ToString();
+                            row.ID1 = barcodeSet.Tables[0].Rows[i][0].ToString();
                             row.ID2 = barcode;
                             row.Img3 = ZXingUtil.GetBarcode(barcode,true);
                         }
@@ -2427,7 +2427,7 @@ namespace PrintBarcode
             bool IsTeltarelBarcode = reportPath.LastIndexOf("BarcodeReportTeltarel.rpt") > 0;
             bool PrintSerialNumber = Properties.Settings.Default.PrintSerialNumber;
             List<PrintBarcodeRow> rowCollect = new List<PrintBarcodeRow>();
-            // Repeat mode prints the first returned row on every report row, PrintBarcodeNumber
+            // Repeat mode prints each returned row on a report row of its own, PrintBarcodeNumber
             // being replaced here by the number of uploaded serials.
             if (Properties.Settings.Default.RepeatFlag)//重复条码
             {
@@ -2435,14 +2435,14 @@ namespace PrintBarcode
                 {
                     PrintBarcodeRow row = new PrintBarcodeRow();
                     row.PrintSerialNumber = PrintSerialNumber;
-                    row.ID1 = row.ID2 = row.ID3 = row.ID4 = barcodeSet.Tables[0].Rows[0][0].ToString();
-                    row.Img1 = row.Img2 = row.Img3 = row.Img4 = qrCodeHelper.GenQRCodeImg(qrCodeHelper.GetQRCodeString(row.ID1, barcodeSet.Tables[0].Rows[0][7].ToString(), false, false));
-                    row.ProductName1 = row.ProductName2 = row.ProductName3 = row.ProductName4 = barcodeSet.Tables[0].Rows[0][1].ToString();
-                    row.ProductCategoryName1 = row.ProductCategoryName2 = row.ProductCategoryName3 = row.ProductCategoryName4 = barcodeSet.Tables[0].Rows[0][2].ToString();
-                    row.CustomerName1 = row.CustomerName2 = row.CustomerName3 = row.CustomerName4 = barcodeSet.Tables[0].Rows[0][3].ToString();
-                    row.ServiceTel1 = row.ServiceTel2 = row.ServiceTel3 = row.ServiceTel4 = barcodeSet.Tables[0].Rows[0][4].ToString();
-                    row.PrintLeftString1 = row.PrintLeftString2 = row.PrintLeftString3 = row.PrintLeftString4 = barcodeSet.Tables[0].Rows[0][5].ToString();
-                    row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = barcodeSet.Tables[0].Rows[0][6].ToString();
+                    row.ID1 = row.ID2 = row.ID3 = row.ID4 = barcodeSet.Tables[0].Rows[i][0].ToString();
+                    row.Img1 = row.Img2 = row.Img3 = row.Img4 = qrCodeHelper.GenQRCodeImg(qrCodeHelper.GetQRCodeString(row.ID1, barcodeSet.Tables[0].Rows[i][7].ToString(), false, false));
+                    row.ProductName1 = row.ProductName2 = row.ProductName3 = row.ProductName4 = barcodeSet.Tables[0].Rows[i][1].ToString();
+                    row.ProductCategoryName1 = row.ProductCategoryName2 = row.ProductCategoryName3 = row.ProductCategoryName4 = barcodeSet.Tables[0].Rows[i][2].ToString();
+                    row.CustomerName1 = row.CustomerName2 = row.CustomerName3 = row.CustomerName4 = barcodeSet.Tables[0].Rows[i][3].ToString();
+                    row.ServiceTel1 = row.ServiceTel2 = row.ServiceTel3 = row.ServiceTel4 = barcodeSet.Tables[0].Rows[i][4].ToString();
+                    row.PrintLeftString1 = row.PrintLeftString2 = row.PrintLeftString3 = row.PrintLeftString4 = barcodeSet.Tables[0].Rows[i][5].ToString();
+                    row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = barcodeSet.Tables[0].Rows[i][6].ToString();
                     if (Properties.Settings.Default.ShowHeGeZhen)
                     {
                         row.PrintLeftString1 = "合格证";
@@ -2453,7 +2453,7 @@ namespace PrintBarcode
                     }
                     if (Properties.Settings.Default.ShowProductDate)
                     {
-                        row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = Convert.ToDateTime(barcodeSet.Tables[0].Rows[0][8]).ToString("yyyy-MM-dd");
+                        row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = Convert.ToDateTime(barcodeSet.Tables[0].Rows[i][8]).ToString("yyyy-MM-dd");
                         if (!string.IsNullOrEmpty(Properties.Settings.Default.OutFactoryCustomStr))
                         {
                             row.PrintBottomString1 = row.PrintBottomString2 = row.PrintBottomString3 = row.PrintBottomString4 = Properties.Settings.Default.OutFactoryCustomStr;

@@ -384,6 +384,7 @@ namespace PrintBarcode
             frm.reportPath = reportFile;
             // The preview is modal, so this handler returns only after it is closed.
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnBarcode_Click(object sender, EventArgs e)

@@ -27,7 +27,8 @@ namespace Tests.Program
         {
             Harness.SignIn("admin");
             string order = Sheet("order.xls", new object[] { "型号", "颜色", "尺码", "数量", "条码", "国标码", "备注", "品名" },
-                new object[] { "LYQ-2024", "红色", "M", 2, "", "", "", "连衣裙" }, new object[] { "CS-2025", "白色", "XL", 1, "", "", "", "衬衫" });
+                new object[] { "LYQ-2024", "红色", "M", 2, "", "", "", "连衣裙" }, new object[] { "LYQ-2024", "红色", "L", 1, "", "", "", "连衣裙" },
+                new object[] { "CS-2025", "白色", "XL", 1, "", "", "", "衬衫" });
             int gridRows = 0;
             string category = null;
             using (ProductModelForm form = Harness.Open(new ProductModelForm()))
@@ -36,22 +37,24 @@ namespace Tests.Program
                 {
                     DataGridView grid = Harness.Field<DataGridView>(d, "dataGridViewX1");
                     gridRows = grid.Rows.Count;
-                    category = grid["品名", 1].FormattedValue.ToString();
+                    category = grid["品名", 2].FormattedValue.ToString();
                     Harness.Click(d, "btnOK_Click");
                 });
-                ui.Run(() => Harness.Click(form, "btnPrintFromExcel_Click"));
+                Harness.WithProgramFolder("Images", () => ui.Run(() => Harness.Click(form, "btnPrintFromExcel_Click")));
 
                 Assert.Empty(ui.Messages);
-                Assert.Equal(2, gridRows);
+                Assert.Equal(3, gridRows);
                 Assert.Equal("衬衫", category);
                 var report = ui.Reports.Single();
                 Assert.EndsWith("DressReport.rpt", report.FileName);
                 List<PrintDressRow> rows = (List<PrintDressRow>)report.DataSource;
-                Assert.Equal(new[] { "160/84A", "160/84A", "170/92A" }, rows.Select(r => r.DressSize1));
-                Assert.Equal(new[] { "红色", "红色", "白色" }, rows.Select(r => r.Color1));
-                Assert.Equal(new[] { 103, 103, 104 }, rows.Select(r => r.DressID1));
+                Assert.Equal(new[] { "160/84A", "160/84A", "165/88A", "170/92A" }, rows.Select(r => r.DressSize1));
+                Assert.Equal(new[] { "红色", "红色", "红色", "白色" }, rows.Select(r => r.Color1));
+                Assert.Equal(new[] { 103, 103, 103, 104 }, rows.Select(r => r.DressID1));
                 Assert.Equal("LYQ2024-01", rows[0].ProductNumber1);
-                Assert.Equal(3, rows.Select(r => CodeOf(r.QRCodeImg1)).Distinct().Count());
+                Assert.Equal(4, rows.Select(r => CodeOf(r.QRCodeImg1)).Distinct().Count());
+                // Every label shows its model's care symbols, the second line of a model too.
+                Assert.All(rows, r => Assert.NotNull(r.WashingMethodsImg1));
                 // Care symbols: 4 of model 103 and 3 of model 104, two a row.
                 List<PrintWashingMethodRow> washing = (List<PrintWashingMethodRow>)report.Subreports[0].DataSource;
                 Assert.Equal(new[] { 103, 103, 104, 104 }, washing.Select(w => w.DressID1));
@@ -203,6 +206,12 @@ namespace Tests.Program
             Assert.Equal(5, codes.Distinct().Count());
             Assert.Equal(codes[3], rows[0].ID4);
             Assert.Equal("69012345IM5", rows[1].ID1);
+
+            // Repeat mode: a row a serial, each with its own code in all four slots.
+            Harness.Settings["RepeatFlag"] = true;
+            rows = ImportPrint(file, "btnImportBarcode_Click", "KF-35GW");
+            Assert.Equal(new[] { "69012345IM1", "69012345IM2", "69012345IM3", "69012345IM4", "69012345IM5" }, rows.Select(r => r.ID4));
+            Assert.Equal(5, rows.Select(r => CodeOf(r.Img4)).Distinct().Count());
         }
 
         [Fact]
@@ -218,6 +227,12 @@ namespace Tests.Program
                 Tuple.Create(rows[0].ID4, rows[0].Img4), Tuple.Create(rows[1].ID1, rows[1].Img1) };
             Assert.All(labels, l => Assert.Equal(l.Item1, CodeOf(l.Item2)));
             Assert.Equal(5, labels.Select(l => l.Item1).Distinct().Count());
+
+            // Repeat mode: a row a boot code, the code in all four slots.
+            Harness.Settings["RepeatFlag"] = true;
+            rows = ImportPrint(file, "btnBootCodeImportBarcode_Click", "XQB80-1");
+            Assert.All(rows, r => Assert.Equal(r.ID4, CodeOf(r.Img1)));
+            Assert.Equal(5, rows.Select(r => r.ID1).Distinct().Count());
         }
 
         [Fact]

@@ -44,36 +44,6 @@ namespace Tests.Program
             }
         }
 
-        /// <summary>
-        /// Runs an export with the program's Excel templates beside Application.StartupPath, where the
-        /// program looks for them: under the test host that is the host's folder, not the program's,
-        /// so they are put there for the run and taken away after.
-        /// </summary>
-        static void WithTemplates(Action action)
-        {
-            string folder = Path.Combine(Application.StartupPath, "ExcelTemplate");
-            bool put = !Directory.Exists(folder);
-            if (put)
-            {
-                Directory.CreateDirectory(folder);
-                foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelTemplate")))
-                {
-                    File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
-                }
-            }
-            try
-            {
-                action();
-            }
-            finally
-            {
-                if (put)
-                {
-                    Directory.Delete(folder, true);
-                }
-            }
-        }
-
         [Fact]
         public void ExportBarcodesSavesTheIssuedCodesWithTheirLinks()
         {
@@ -91,7 +61,7 @@ namespace Tests.Program
             })));
             using (ProductModelForm form = Harness.Open(new ProductModelForm()))
             {
-                WithTemplates(() => ui.Run(() => Harness.Click(form, "btnExportBarcode_Click")));
+                Harness.WithProgramFolder("ExcelTemplate", () => ui.Run(() => Harness.Click(form, "btnExportBarcode_Click")));
             }
 
             Assert.Equal(new[] { "导出EXCEL文件成功!" }, ui.Messages);
@@ -121,7 +91,7 @@ namespace Tests.Program
             })));
             using (ProductModelForm form = Harness.Open(new ProductModelForm()))
             {
-                WithTemplates(() => ui.Run(() => Harness.Click(form, "btnExportPackBarcode_Click")));
+                Harness.WithProgramFolder("ExcelTemplate", () => ui.Run(() => Harness.Click(form, "btnExportPackBarcode_Click")));
             }
 
             Assert.Equal(new[] { "导出EXCEL文件成功!" }, ui.Messages);

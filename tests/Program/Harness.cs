@@ -104,6 +104,38 @@ namespace Tests.Program
             return form;
         }
 
+        /// <summary>
+        /// Runs an action with one of the program's folders (Excel templates, images) beside
+        /// Application.StartupPath, where the program looks for it: under the test host that is the
+        /// host's folder, not the program's, so the folder is put there for the run and taken away after.
+        /// </summary>
+        public static void WithProgramFolder(string name, Action action)
+        {
+            string source = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+            string folder = System.IO.Path.Combine(Application.StartupPath, name);
+            bool put = !System.IO.Directory.Exists(folder);
+            if (put)
+            {
+                foreach (string file in System.IO.Directory.GetFiles(source, "*", System.IO.SearchOption.AllDirectories))
+                {
+                    string copy = folder + file.Substring(source.Length);
+                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(copy));
+                    System.IO.File.Copy(file, copy);
+                }
+            }
+            try
+            {
+                action();
+            }
+            finally
+            {
+                if (put)
+                {
+                    System.IO.Directory.Delete(folder, true);
+                }
+            }
+        }
+
         /// <summary>The text a QR or barcode image carries; null when none is found.</summary>
         public static string Decode(byte[] image)
         {

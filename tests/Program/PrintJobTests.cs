@@ -169,6 +169,27 @@ namespace Tests.Program
                 Assert.False(d.tbNumber.Enabled);
                 Assert.Equal("3", Harness.Field<TextBox>(d, "txtPackDoubleNumber").Text);
                 Assert.True(d.cbRepeat.Checked);
+
+                // Back to plain labels with 4 a row saved: QR only, the text options stay off.
+                Harness.Settings["PageSize"] = 4;
+                d.rbBarcodeType1.Checked = true;
+                Assert.True(d.cbShowQR.Checked);
+                Assert.False(d.cbShowQR.Enabled || d.txtHeGeZhenCustomStr.Enabled || d.cbShowHegeZhen.Enabled);
+            }
+
+            // Customer 1167 types an 18-character serial; the dialog offers it again next time.
+            Config.LoginUser.Customer = 1167;
+            string serial = DateTime.Now.ToString("yyMMdd") + "123456789012";
+            using (PrintNumberForm d = Harness.Open(new PrintNumberForm { productModelId = "101" }))
+            {
+                d.rbBarcodeType1.Checked = true;
+                d.tbNumber.Text = "1";
+                Harness.Field<TextBox>(d, "txtRunningNumber").Text = serial;
+                Assert.Null(Ok(d));
+            }
+            using (PrintNumberForm d = Harness.Open(new PrintNumberForm { productModelId = "101" }))
+            {
+                Assert.Equal(serial, Harness.Field<TextBox>(d, "txtRunningNumber").Text);
             }
         }
 
