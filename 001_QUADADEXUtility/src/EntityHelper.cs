@@ -67,7 +67,16 @@ namespace QUADADEX.Utility
             if (type.IsEnum)
             {
                 if (value is string)
-                    return System.Enum.Parse(type, value as string);
+                {
+                    try
+                    {
+                        return System.Enum.Parse(type, value as string);
+                    }
+                    catch (ArgumentException)
+                    {
+                        return defaultVal;
+                    }
+                }
                 else
                     return System.Enum.ToObject(type, value);
             }
@@ -162,7 +171,14 @@ namespace QUADADEX.Utility
                 return (Int32)Math.Round(Convert.ToDecimal(obj), 0);
             }
             else
-                return (Int32)Math.Round(Convert.ToDecimal(obj), 0);
+            {
+                try
+                {
+                    num = (Int32)Math.Round(Convert.ToDecimal(obj), 0);
+                }
+                catch { }
+                return num;
+            }
         }
         public static string ConvertToString(Object obj)
         {
@@ -313,19 +329,18 @@ namespace QUADADEX.Utility
         public static string DataTable2Json(System.Data.DataTable dt)
         {
             System.Text.StringBuilder jsonBuilder = new System.Text.StringBuilder();
-            jsonBuilder.Append("{\"");
-            jsonBuilder.Append(dt.TableName);
-            jsonBuilder.Append("\":[");
+            jsonBuilder.Append("{");
+            jsonBuilder.Append(JsonConvert.ToString(dt.TableName));
+            jsonBuilder.Append(":[");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 jsonBuilder.Append("{");
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
-                    jsonBuilder.Append("\"");
-                    jsonBuilder.Append(dt.Columns[j].ColumnName);
-                    jsonBuilder.Append("\":\"");
-                    jsonBuilder.Append(dt.Rows[i][j].ToString());
-                    jsonBuilder.Append("\",");
+                    jsonBuilder.Append(JsonConvert.ToString(dt.Columns[j].ColumnName));
+                    jsonBuilder.Append(":");
+                    jsonBuilder.Append(JsonConvert.ToString(dt.Rows[i][j].ToString()));
+                    jsonBuilder.Append(",");
                 }
                 jsonBuilder.Remove(jsonBuilder.Length - 1, 1);
                 jsonBuilder.Append("},");

@@ -22,6 +22,7 @@ namespace QUADADEX.Utility
 
             // Convert the input string to a byte array and compute the hash.
             byte[] data = md5Hasher.ComputeHash(Encoding.UTF8.GetBytes(input));
+            md5Hasher.Dispose();
 
             // Create a new Stringbuilder to collect the bytes
             // and create a string.

@@ -42,6 +42,8 @@ namespace Tests.Utility
         {
             Assert.True(CheckValid.IsEmail("sales@example.com"));
             Assert.False(CheckValid.IsEmail("sales@example"));
+            Assert.True(CheckValid.IsEmail("li.ming@mail.example.com.cn"));
+            Assert.True(CheckValid.IsDecimal("5") && CheckValid.IsDecimalSign("-5", true));
             Assert.True(CheckValid.IsIp("192.168.1.20"));
             Assert.True(CheckValid.IsMobile("13800138000"));
             Assert.True(CheckValid.IsTel("010-12345678"));
@@ -84,6 +86,8 @@ namespace Tests.Utility
             dt.Columns.Add("a");
             dt.Rows.Add("1");
             Assert.Equal("{\"t\":[{\"a\":\"1\"}]}", ObjectConvert.DataTable2Json(dt));
+            dt.Rows[0][0] = "15\" 屏\\新";
+            Assert.Equal("15\" 屏\\新", Newtonsoft.Json.Linq.JObject.Parse(ObjectConvert.DataTable2Json(dt))["t"][0]["a"].ToString());
         }
 
         [Fact]

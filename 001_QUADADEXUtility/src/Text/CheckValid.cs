@@ -16,9 +16,9 @@ namespace QUADADEX.Utility.Text
     {
         private static Regex RegNumber = new Regex("^[0-9]+$");
         private static Regex RegNumberSign = new Regex("^[+-]?[0-9]+$");
-        private static Regex RegDecimal = new Regex("^[0-9]+[.]?[0-9]+$");
-        private static Regex RegDecimalSign = new Regex("^[+-]?[0-9]+[.]?[0-9]+$"); //等价于^[+-]?\d+[.]?\d+$
-        private static Regex RegEmail = new Regex("^[\\w-]+@[\\w-]+\\.(com|net|org|edu|mil|tv|biz|info)$");//w 英文字母或数字的字符串，和 [a-zA-Z0-9] 语法一样 
+        private static Regex RegDecimal = new Regex("^[0-9]+([.][0-9]+)?$");
+        private static Regex RegDecimalSign = new Regex("^[+-]?[0-9]+([.][0-9]+)?$"); //等价于^[+-]?\d+([.]\d+)?$
+        private static Regex RegEmail = new Regex("^[\\w-]+(\\.[\\w-]+)*@[\\w-]+(\\.[\\w-]+)*\\.(com|net|org|edu|mil|tv|biz|info|[a-z]{2})$");//w 英文字母或数字的字符串，和 [a-zA-Z0-9] 语法一样 
         private static Regex RegCHZN = new Regex("[一-龥]");
 
         private static string errorStr = "@#$%^&*+~\\/";
@@ -33,7 +33,7 @@ namespace QUADADEX.Utility.Text
             Regex twoDotRegex = new Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             Regex twoMinusRegex = new Regex(@"[0-9]*[-][0-9]*[-][0-9]*");
             string realNumberString = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string intNumberString = @"^([-]|[0-9])[0-9]*$";
+            string intNumberString = @"^[-]?[0-9]+$";
             System.Text.RegularExpressions.Regex numberRegex = new System.Text.RegularExpressions.Regex("(" + realNumberString + ")|(" + intNumberString + ")");
             return !notNumberRegex.IsMatch(strNumber) &&
                         !twoDotRegex.IsMatch(strNumber) &&
@@ -143,7 +143,7 @@ namespace QUADADEX.Utility.Text
         /// <returns>符合IP地址的格式则返回true</returns>
         public static bool IsIp(string strIP)
         {
-            string IPPattern = @"^\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}$";
+            string IPPattern = @"^((25[0-5]|2[0-4]\d|[01]?\d?\d)\.){3}(25[0-5]|2[0-4]\d|[01]?\d?\d)$";
             return Regex.IsMatch(strIP, IPPattern);
         }
 
@@ -157,7 +157,7 @@ namespace QUADADEX.Utility.Text
         /// <returns>返回一个字符串是否为物理路径</returns>
         public static bool IsPhysicalPath(String strPath)
         {
-            string PathPattern = @"^\s*[a-kA-K]:\\.*$";
+            string PathPattern = @"^\s*[a-zA-Z]:\\.*$";
             return Regex.IsMatch(strPath, PathPattern);
         }
         #endregion

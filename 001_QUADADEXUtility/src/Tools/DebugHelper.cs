@@ -24,36 +24,39 @@ namespace QUADADEX.Utility.Tools
                 if (sp.SqlDbType.ToString() == "Int")
                 {
                     allFieldName = allFieldName + fieldName + ",";
-                    allFieldText = allFieldText + sp.Value.ToString() + ",";
+                    allFieldText = allFieldText + Convert.ToString(sp.Value) + ",";
                 }
                 else if (sp.SqlDbType.ToString() == "Bit")
                 {
                     allFieldName = allFieldName + fieldName + ",";
-                    allFieldText = allFieldText + sp.Value.ToString() + ",";
+                    allFieldText = allFieldText + Convert.ToString(sp.Value) + ",";
                 }
                 else if (sp.SqlDbType.ToString() == "Decimal")
                 {
                     allFieldName = allFieldName + fieldName + ",";
-                    allFieldText = allFieldText + sp.Value.ToString() + ",";
+                    allFieldText = allFieldText + Convert.ToString(sp.Value) + ",";
                 }
                 else if (sp.SqlDbType.ToString() == "VarChar")
                 {
                     allFieldName = allFieldName + fieldName + ",";
-                    allFieldText = allFieldText + "'" + sp.Value.ToString() + "',";
+                    allFieldText = allFieldText + "'" + Convert.ToString(sp.Value) + "',";
                 }
                 else if (sp.SqlDbType.ToString() == "DateTime")
                 {
                     allFieldName = allFieldName + fieldName + ",";
-                    allFieldText = allFieldText + "'" + sp.Value.ToString() + "',";
+                    allFieldText = allFieldText + "'" + Convert.ToString(sp.Value) + "',";
                 }
                 else
                 {
                     allFieldName = allFieldName + fieldName + ",";
-                    allFieldText = allFieldText + "'" + sp.Value.ToString() + "',";
+                    allFieldText = allFieldText + "'" + Convert.ToString(sp.Value) + "',";
                 }
             }
-            allFieldName = allFieldName.Substring(0, allFieldName.Length - 1);
-            allFieldText = allFieldText.Substring(0, allFieldText.Length - 1);
+            if (para_source.Length > 0)
+            {
+                allFieldName = allFieldName.Substring(0, allFieldName.Length - 1);
+                allFieldText = allFieldText.Substring(0, allFieldText.Length - 1);
+            }
         }
 
     }

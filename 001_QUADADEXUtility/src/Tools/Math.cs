@@ -46,6 +46,8 @@ namespace QUADADEX.Utility.Tools
             return b[0];
         }
 
+        private static Random rnd = new Random();
+
         /// <summary>
         /// 获取两个数之间的随机数.
         /// </summary>
@@ -54,8 +56,8 @@ namespace QUADADEX.Utility.Tools
         /// <returns></returns>
         public static int GetRandomInt(int StartNum, int EndNum)
         {
-            Random rnd = new Random();
-            return rnd.Next(StartNum, EndNum);
+            lock (rnd)
+                return rnd.Next(StartNum, EndNum);
         }
 
         /// <summary>

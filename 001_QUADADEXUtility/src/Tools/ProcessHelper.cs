@@ -19,6 +19,8 @@ namespace QUADADEX.Utility.Tools
             }
             finally
             {
+                foreach (Process item in myproc)
+                    item.Dispose();
             }
         }
     }
