@@ -259,22 +259,22 @@ namespace QUADADEX.Utility
 
         public static String[] Split(String strSource, String separator)
         {
-            char[] sp = separator.ToCharArray();
+            string[] sp = new string[] { separator };
             string[] values = null;
             if (strSource.IndexOf(separator) > -1)
             {
-                values = strSource.Split(sp);
+                values = strSource.Split(sp, StringSplitOptions.None);
             }
             return values;
         }
 
         public static System.Collections.ArrayList ConvertToArrayList(String strSource, string separator)
         {
-            char[] sp = separator.ToCharArray();
+            string[] sp = new string[] { separator };
             string[] values = new string[] { strSource };
             if (strSource.IndexOf(separator) > -1)
             {
-                values = strSource.Split(sp);
+                values = strSource.Split(sp, StringSplitOptions.None);
             }
             return (ConvertToArrayList(values));
         }
