@@ -119,6 +119,10 @@ namespace QUADADEX.Utility
             {
                 components.Dispose();
             }
+            if (disposing && (timer != null))
+            {
+                timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -46,6 +46,12 @@ namespace Tests.Utility
             Assert.True(FileOperate.Delete(c));
             Assert.False(File.Exists(c));
             Assert.False(FileOperate.Copy(Path.Combine(dir, "none.txt"), b));
+            // A bare target name is a file in the current folder.
+            string bare = Path.GetFileName(dir) + ".txt";
+            Assert.True(FileOperate.Copy(a, bare));
+            Assert.True(FileOperate.Delete(bare));
+            Assert.True(FileOperate.Move(a, bare));
+            Assert.True(FileOperate.Move(bare, a));
 
             Assert.True(FileOperate.CheckExtensionValid("a.PDF", "pdf;doc", ""));
             Assert.False(FileOperate.CheckExtensionValid("a.exe", "", "exe,bat"));
@@ -73,10 +79,11 @@ namespace Tests.Utility
             Write("src/a.txt", "12345");
             Write("src/x/b.txt", "123");
             Write("src/x/y/c.txt", "1");
-            Assert.Equal(2, new FolderOperate().StatFolderCount(src));
-            Assert.Equal(3, new FolderOperate().StatFileCount(src));
-            Assert.Equal(9, new FolderOperate().StatFolderSize(src));
-            Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, new FolderOperate().GetFileInfoList(src).Select(f => f.Name).OrderBy(n => n));
+            FolderOperate stat = new FolderOperate();
+            Assert.Equal(2, stat.StatFolderCount(src));
+            Assert.Equal(3, stat.StatFileCount(src));
+            Assert.Equal(9, stat.StatFolderSize(src));
+            Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, stat.GetFileInfoList(src).Select(f => f.Name).OrderBy(n => n));
 
             string copy = Path.Combine(dir, "copy");
             Assert.True(FolderOperate.Copy(src, copy, false));

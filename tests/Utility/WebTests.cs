@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Web;
 using System.Web.UI;
+using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using QUADADEX.Utility.Error;
 using QUADADEX.Utility.Export;
@@ -41,6 +42,16 @@ namespace Tests.Utility
             Assert.Equal(16909060, Fetch.Ip2Int("1.2.3.4"));
             Assert.Equal(-1, Fetch.Ip2Int("1.2.3"));
             Assert.Equal("O''Brien", new Fetch().SqlEncode("O'Brien"));
+            Assert.Equal("<a href=\"http://www.example.com/a\">http://www.example.com/a</a> = <a href=\"http://www.example.com/a\">http://www.example.com/a</a>",
+                Fetch.EnableUrls2("http://www.example.com/a = http://www.example.com/a"));
+            Assert.DoesNotContain("\"<a", Fetch.EnableUrls("http://www.example.com/a = http://www.example.com/a"));
+
+            // A page elsewhere whose query names this server is still another domain.
+            WebHost.Start("/app/a.aspx", "", "GET", null, "Referer", "https://www.example.com/share?u=http://localhost/app/a.aspx");
+            Assert.Equal("example.com", Fetch.reDomain);
+            Assert.True(Fetch.IsGetFromAnotherDomain);
+            WebHost.Start("/app/a.aspx", "", "GET", null, "Referer", "http://localhost/app/b.aspx");
+            Assert.False(Fetch.IsGetFromAnotherDomain);
         }
 
         [Fact]
@@ -72,11 +83,47 @@ namespace Tests.Utility
                 Msg renamed = Upload.UploadFile(file, dir, "/Files/Label", true);
                 Assert.True(renamed.IsOK);
                 Assert.Matches("^/Files/Label/[0-9a-f-]{36}\\.txt$", renamed.MsgToClient);
+
+                // A name posted with '/' between its folders is saved under its last part too.
+                WebHost.StartUpload("f", "/home/docs/tag.txt", content);
+                Assert.Equal("/Files/Label/tag.txt", Upload.UploadFile(HttpContext.Current.Request.Files["f"], dir, "/Files/Label").MsgToClient);
+                WebHost.StartUpload("f", "/home/docs/box.txt", content);
+                WebHost.RunPage(page =>
+                {
+                    HtmlInputFile input = new HtmlInputFile { ID = "f" };
+                    page.Controls.Add(input);
+                    ((IPostBackDataHandler)input).LoadPostData("f", null); // as a postback hands it the posted file
+                    Assert.Equal("/Files/Label/box.txt", Upload.UploadFile(input, dir, "/Files/Label").MsgToClient);
+                });
             }
             finally
             {
                 foreach (string f in Directory.GetFiles(Path.GetDirectoryName(dir), Path.GetFileName(dir) + "*")) File.Delete(f);
                 Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void FileDownLoad_SendsTheFileAlone()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "dl" + Guid.NewGuid().ToString("N") + ".pdf");
+            File.WriteAllText(path, "%PDF-1.4 label");
+            try
+            {
+                // The page class is internal to the library: a download page derives from it.
+                Page download = (Page)Activator.CreateInstance(typeof(Upload).Assembly.GetType("QUADADEX.Utility.Net.FileDownLoad"));
+                download.Load += (o, e) =>
+                {
+                    download.Response.Write("<html>");
+                    download.GetType().GetMethod("DownLoad").Invoke(download, new object[] { "pdf", path });
+                };
+                WebHost.Start("/app/download.aspx");
+                ((IHttpHandler)download).ProcessRequest(HttpContext.Current);
+                Assert.Equal("%PDF-1.4 label", WebHost.Written());
+            }
+            finally
+            {
+                File.Delete(path);
             }
         }
 
@@ -92,19 +139,27 @@ namespace Tests.Utility
                 JS.Close(page, "opener");
                 JS.Open(page, "a.aspx");
                 JS.Reload(page, "parent");
+                JS.HistoryBack(page);
+                JS.Open(page, "b.aspx", 400, 300);
                 EasyUI.HistoryBack(page);
+                EasyUI.HistoryBack(page, 3);
                 EasyUI.Close(page);
+                EasyUI.AlertReturn("已删除");
             });
 
             string s = WebHost.Written();
             Assert.Contains("alert(\"已保存\");\nwindow.returnValue=1;\nwindow.close();", s);
             Assert.Contains("showModalDialog('edit.aspx?id=1','window_mxh',parAttr);", s);
             Assert.Contains("history.go(-2);", s);
+            Assert.Contains("history.go(-3);", s);
+            Assert.Contains("alert(\"已删除\");\nwindow.returnValue=1;\nwindow.close();", s);
             Assert.Contains("opener.close();", s);
             Assert.Contains("window.open('a.aspx')", s);
+            Assert.Contains("window.open('b.aspx','','width=400 height=300 left='+(screen.width-400)/2+' top='+(screen.height-300)/2)", s);
             Assert.Contains("parent.location.reload()", s);
             Assert.Contains("window.history.back();", s);
             Assert.DoesNotContain(".Close(", s);
+            Assert.DoesNotContain(".Back(", s);
         }
 
         private static DataTable Labels()
@@ -136,6 +191,16 @@ namespace Tests.Utility
             dg.DataBind();
             WebHost.RunPage(page => GridViewToCSV.GenerateFile(page, dg, "labels.csv"));
             Assert.Equal("型号,数量,备注\r\nBX-100,24,a\r\nBX-200,12,b\r\n", WebHost.Written());
+
+            // A hidden last column still ends each row; a value with a comma is quoted.
+            DataTable labels = Labels();
+            labels.Rows[0][0] = "BX-100,白";
+            dg.DataSource = labels;
+            dg.Columns[2].Visible = false;
+            dg.DataBind();
+            WebHost.Start("/app/report.aspx");
+            WebHost.RunPage(page => GridViewToCSV.GenerateFile(page, dg, "labels.csv"));
+            Assert.Equal("型号,数量\r\n\"BX-100,白\",24\r\nBX-200,12\r\n", WebHost.Written());
         }
     }
 }

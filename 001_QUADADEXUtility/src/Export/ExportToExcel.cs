@@ -76,9 +76,8 @@ namespace QUADADEX.Utility.Export
             Response.ContentType = "application/vnd.ms-excel";
             Response.AddHeader("Content-Disposition", "attachment;filename=data.xls");
             Response.Charset = "utf-8";
-            // The body bytes use the server's default code page, while the header charset says
-            // utf-8.
-            Response.ContentEncoding = System.Text.Encoding.Default;
+            // The body bytes are utf-8, as the header charset says.
+            Response.ContentEncoding = System.Text.Encoding.UTF8;
 
             Response.Write(_sb.ToString());
             Response.End();
@@ -140,8 +139,8 @@ namespace QUADADEX.Utility.Export
             Response.ContentType = "application/vnd.ms-word";
             Response.AddHeader("Content-Disposition", "attachment;filename=data.doc");
             Response.Charset = "gb2312";
-            // Charset header says gb2312, but the bytes use the server's default code page.
-            Response.ContentEncoding = System.Text.Encoding.Default;
+            // The bytes are gb2312, as the charset header says.
+            Response.ContentEncoding = System.Text.Encoding.GetEncoding("gb2312");
 
             Response.Write(_sb.ToString());
             Response.End();
@@ -176,8 +175,8 @@ namespace QUADADEX.Utility.Export
             Response.AddHeader("Content-Disposition", "attachment;filename=data.doc");
 
             Response.Charset = "gb2312";
-            // Header says gb2312 while the bytes use the server's default code page.
-            Response.ContentEncoding = System.Text.Encoding.Default;
+            // The bytes are gb2312, as the header says.
+            Response.ContentEncoding = System.Text.Encoding.GetEncoding("gb2312");
             Response.Write(_sb.ToString());
             Response.End();
         }

@@ -22,18 +22,20 @@ namespace QUADADEX.Utility.Export
             //格式化Excel行数据 
 
             string p_strRowValue = "";
+            int lastVisible = colCount - 1;
+            while (lastVisible > 0 && !MyDataGrid.Columns[lastVisible].Visible) lastVisible--;
             // Only visible columns are written; hidden ones leave no empty field.
             for (int i = 0; i < colCount; i++)
             {
                 //当前列是否可视
                 if (MyDataGrid.Columns[i].Visible)
                 {
-                    // Cell Text is written as is, without quoting, so a comma in a value splits
-                    // that field.
+                    // A value holding a comma, quote or line break is quoted, its quotes doubled.
                     string drv = Item.Cells[i].Text == null ? "" : Item.Cells[i].Text;
-                    if (i == colCount - 1)
+                    if (drv.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0) drv = "\"" + drv.Replace("\"", "\"\"") + "\"";
+                    if (i == lastVisible)
                     {
-                        // The row break is added only when column colCount - 1 is visible.
+                        // The row break follows the last visible column.
                         p_strRowValue += drv + "\r\n";
                     }
                     else

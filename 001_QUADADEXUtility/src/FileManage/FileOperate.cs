@@ -152,9 +152,9 @@ namespace QUADADEX.Utility.FileManage
 
                     // Missing parent folders of the target are created first, since File.Copy does
                     // not create them.
-                    if (!Directory.Exists(Path.GetDirectoryName(destFileName)))
+                    if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(destFileName))))
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(destFileName));
+                        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(destFileName)));
                     }
 
                     File.Copy(sourceFileName, destFileName, overwrite);
@@ -263,9 +263,9 @@ namespace QUADADEX.Utility.FileManage
                 // folders as Copy does. File.Move fails if the target file already exists.
                 if (FileOperate.Exists(sourceFileName, false))
                 {
-                    if (!Directory.Exists(Path.GetDirectoryName(destFileName)))
+                    if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(destFileName))))
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(destFileName));
+                        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(destFileName)));
                     }
 
                     File.Move(sourceFileName, destFileName);

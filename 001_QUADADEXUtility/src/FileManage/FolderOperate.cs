@@ -5,8 +5,8 @@ using System.IO;
 namespace QUADADEX.Utility.FileManage
 {
     /// <summary>
-    /// Statistics are gathered into instance fields that are never reset, so every Stat or
-    /// GetFileInfoList call adds to totals from earlier calls on the same instance.
+    /// Statistics are gathered into instance fields that every Stat or GetFileInfoList call
+    /// resets first, so one instance can be asked again.
     /// </summary>
     public class FolderOperate
     {
@@ -78,6 +78,7 @@ namespace QUADADEX.Utility.FileManage
         /// <returns>文件夹个数</returns>
         public int StatFolderCount(string foler_Path)
         {
+            _filenum = _foldernum = 0; _totalsize = 0; _listFileInfo = new List<FileInfo>();
             GetSubNum(foler_Path);
             return _foldernum;
         }
@@ -89,6 +90,7 @@ namespace QUADADEX.Utility.FileManage
         /// <returns>文件个数</returns>
         public int StatFileCount(string foler_Path)
         {
+            _filenum = _foldernum = 0; _totalsize = 0; _listFileInfo = new List<FileInfo>();
             GetSubNum(foler_Path);
             return _filenum;
         }
@@ -100,6 +102,7 @@ namespace QUADADEX.Utility.FileManage
         /// <returns></returns>
         public List<FileInfo> GetFileInfoList(string foler_Path)
         {
+            _filenum = _foldernum = 0; _totalsize = 0; _listFileInfo = new List<FileInfo>();
             GetSubNum(foler_Path);
             return _listFileInfo;
         }
@@ -111,6 +114,7 @@ namespace QUADADEX.Utility.FileManage
         /// <returns>文件大小</returns>
         public double StatFolderSize(string foler_Path)
         {
+            _filenum = _foldernum = 0; _totalsize = 0; _listFileInfo = new List<FileInfo>();
             GetSubNum(foler_Path);
             return _totalsize;
         }

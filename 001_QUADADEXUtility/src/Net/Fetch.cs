@@ -157,7 +157,7 @@ namespace QUADADEX.Utility.Net
             get
             {
                 string Url = ReUrl;
-                string pattern = @"http://(.*?)/";
+                string pattern = @"https?://(.*?)/";
                 Regex regex = new Regex(pattern);
                 Match match = regex.Match(Url);
                 if (match.Groups.Count >= 1)
@@ -180,7 +180,8 @@ namespace QUADADEX.Utility.Net
             get
             {
                 if (HttpContext.Current.Request.HttpMethod == "POST") return false;
-                else return Referrer.IndexOf(ServerDomain) == -1 ? true : false;
+                Uri ur = HttpContext.Current.Request.UrlReferrer;
+                return ur == null || !("." + ur.Host.ToLower()).EndsWith("." + ServerDomain) ? true : false;
             }
         }
 
@@ -195,7 +196,8 @@ namespace QUADADEX.Utility.Net
                 {
                     return false;
                 }
-                return Referrer.IndexOf(ServerDomain) == -1 ? true : false;
+                Uri ur = HttpContext.Current.Request.UrlReferrer;
+                return ur == null || !("." + ur.Host.ToLower()).EndsWith("." + ServerDomain) ? true : false;
             }
         }
 
@@ -287,9 +289,9 @@ namespace QUADADEX.Utility.Net
                     }
                     break;
                 case (2)://客户端浏览器版本
-                    if (Instr(Info, "NetCaptor 6.5.0") > 0) { GetValue = "NetCaptor 6.5.0"; }
+                    if (Instr(Info, "NetCaptor 6.5.0RC1") > 0) { GetValue = "NetCaptor 6.5.0RC1"; }
                     else if (Instr(Info, "MyIe 3.1") > 0) { GetValue = "MyIe 3.1"; }
-                    else if (Instr(Info, "NetCaptor 6.5.0RC1") > 0) { GetValue = "NetCaptor 6.5.0RC1"; }
+                    else if (Instr(Info, "NetCaptor 6.5.0") > 0) { GetValue = "NetCaptor 6.5.0"; }
                     else if (Instr(Info, "NetCaptor 6.5.PB1") > 0) { GetValue = "NetCaptor 6.5.PB1"; }
                     else if (Instr(Info, "MSIE 6.0b") > 0) { GetValue = "Internet Explorer 6.0b"; }
                     else if (Instr(Info, "MSIE 6.0") > 0) { GetValue = "Internet Explorer 6.0"; }
@@ -384,7 +386,7 @@ namespace QUADADEX.Utility.Net
             get
             {
                 string Ip = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
-                if (Ip == null || Ip == string.Empty)
+                if (Ip == null || Ip == string.Empty || !CheckValid.IsIp(Ip))
                     Ip = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
                 if (!CheckValid.IsIp(Ip)) return "Unknown";
                 return Ip;
@@ -401,8 +403,8 @@ namespace QUADADEX.Utility.Net
         {
             string pattern = @"(http|ftp|https):\/\/[\w]+(.[\w]+)([\w\-\.,@?^=%&amp;:/~\+#]*[\w\-\@?^=%&amp;/~\+#])";
             MatchCollection matches = Regex.Matches(text, pattern, RegexOptions.Compiled | RegexOptions.IgnoreCase);
-            foreach (Match match in matches)
-                text = text.Replace(match.ToString(), "<a target=\"_new\" href=\"" + match.ToString() + "\">" + match.ToString() + "</a>");
+            for (int i = matches.Count - 1; i >= 0; i--)
+                text = text.Remove(matches[i].Index, matches[i].Length).Insert(matches[i].Index, "<a target=\"_new\" href=\"" + matches[i].ToString() + "\">" + matches[i].ToString() + "</a>");
             return text;
         }
 
@@ -415,8 +417,8 @@ namespace QUADADEX.Utility.Net
         {
             string pattern = @"(http|ftp|https):\/\/[\w]+(.[\w]+)([\w\-\.,@?^=%&amp;:/~\+#]*[\w\-\@?^=%&amp;/~\+#])";
             MatchCollection matches = Regex.Matches(text, pattern, RegexOptions.Compiled | RegexOptions.IgnoreCase);
-            foreach (Match match in matches)
-                text = text.Replace(match.ToString(), "<a href=\"" + match.ToString() + "\">" + match.ToString() + "</a>");
+            for (int i = matches.Count - 1; i >= 0; i--)
+                text = text.Remove(matches[i].Index, matches[i].Length).Insert(matches[i].Index, "<a href=\"" + matches[i].ToString() + "\">" + matches[i].ToString() + "</a>");
             return text;
         }
         

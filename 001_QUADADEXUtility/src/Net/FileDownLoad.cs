@@ -18,18 +18,20 @@ namespace QUADADEX.Utility.Net
                 string filename = fileInfo.Name; 
                 if (file_extended != "txt")
                 {
-                    FileStream stream = new FileStream(file_path, FileMode.Open);
+                    FileStream stream = new FileStream(file_path, FileMode.Open, FileAccess.Read);
                     byte[] bytes = new byte[stream.Length];
                     stream.Read(bytes, 0, (int)stream.Length);
                     stream.Close();
                     stream = null;
 
+                    Response.Clear();
                     Response.AddHeader("Content-Disposition", "attachment;filename=" + System.Web.HttpUtility.UrlEncode(filename));
 
                     Response.ContentType = strFileType;
 
                     Response.ContentEncoding = System.Text.Encoding.GetEncoding("gb2312");
                     Response.BinaryWrite(bytes);
+                    Response.End();
                 }
                 else
                 {
@@ -72,8 +74,8 @@ namespace QUADADEX.Utility.Net
                 case "AIFC": return "audio/x-aiff";
                 case "AIFF": return "audio/x-aiff";
                 case "ASF": return "video/x-ms-asf";
-                case "SR": return "video/x-ms-asf";
-                case "SX": return "video/x-ms-asf";
+                case "ASR": return "video/x-ms-asf";
+                case "ASX": return "video/x-ms-asf";
                 case "AU": return "audio/basic";
                 case "AVI": return "video/x-msvideo";
                 case "AXS": return "application/olescript";

@@ -92,7 +92,7 @@ namespace QUADADEX.Utility.Net
         /// <returns></returns>
         public static Msg UploadFile(System.Web.HttpPostedFile hhh, string ServerPhysicalFolder, string ProductURL, bool Md5FileName=false)
         {
-            string[] strSouceFileTemp = hhh.FileName.Split('\\');
+            string[] strSouceFileTemp = hhh.FileName.Split('\\', '/');
             string strSaveFileNameTemp = strSouceFileTemp[strSouceFileTemp.Length - 1];
             string ext=strSaveFileNameTemp.Substring(strSaveFileNameTemp.LastIndexOf(".") + 1);
             if (Md5FileName)
@@ -167,7 +167,7 @@ namespace QUADADEX.Utility.Net
             try
             {
                 System.Web.HttpPostedFile hhh = fileObj.PostedFile;
-                string[] strSouceFile = hhh.FileName.Split('\\');
+                string[] strSouceFile = hhh.FileName.Split('\\', '/');
                 string strSaveFileName = strSouceFile[strSouceFile.Length - 1];
                 string ext = strSaveFileName.Substring(strSaveFileName.LastIndexOf(".") + 1);
                 ext = ext.ToLower();

@@ -96,7 +96,9 @@ namespace QUADADEX.Utility.OfficeExcel
 		{
 			try
 			{
+				this.beforeTime=DateTime.Now;
                 this.app = new Microsoft.Office.Interop.Excel.Application();
+				this.afterTime=DateTime.Now;
 				this.app.Visible=false;
                 // Turning this off lets SaveAs overwrite an existing output file without a dialog,
                 // and the hidden instance has no user to answer one.
@@ -127,7 +129,9 @@ namespace QUADADEX.Utility.OfficeExcel
 
 			try
 			{
+				this.beforeTime=DateTime.Now;
                 this.app = new Microsoft.Office.Interop.Excel.Application();
+				this.afterTime=DateTime.Now;
 				this.app.Visible=false;
                 this.app.AlertBeforeOverwriting = false;
 				this.workBook=(Workbook)this.app.Workbooks.Open(this.templetFile,this.missing,false,
@@ -427,9 +431,9 @@ namespace QUADADEX.Utility.OfficeExcel
 			}
 			catch (Exception ex)
 			{
-				// Errors are only written to debug output, so a failed merge goes unnoticed by the
-				// caller.
+				// The error goes to debug output and on to the caller.
 				Debug.WriteLine ( ex.Message );
+				throw;
 			}
 		}
 
