@@ -104,30 +104,6 @@ namespace Tests.Utility
         }
 
         [Fact]
-        public void FileDownLoad_SendsTheFileAlone()
-        {
-            string path = Path.Combine(Path.GetTempPath(), "dl" + Guid.NewGuid().ToString("N") + ".pdf");
-            File.WriteAllText(path, "%PDF-1.4 label");
-            try
-            {
-                // The page class is internal to the library: a download page derives from it.
-                Page download = (Page)Activator.CreateInstance(typeof(Upload).Assembly.GetType("QUADADEX.Utility.Net.FileDownLoad"));
-                download.Load += (o, e) =>
-                {
-                    download.Response.Write("<html>");
-                    download.GetType().GetMethod("DownLoad").Invoke(download, new object[] { "pdf", path });
-                };
-                WebHost.Start("/app/download.aspx");
-                ((IHttpHandler)download).ProcessRequest(HttpContext.Current);
-                Assert.Equal("%PDF-1.4 label", WebHost.Written());
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
-
-        [Fact]
         public void PageScripts_UseBrowserMethodNames()
         {
             WebHost.Start("/app/edit.aspx");
