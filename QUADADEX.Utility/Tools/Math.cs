@@ -5,26 +5,26 @@ namespace QUADADEX.Utility.Tools
 {
     public class Math
     {
-        public static double Devide(object obj1, object obj2)
+        public static double Devide(object dividend, object divisor)
         {
-            double ret1 = 0;
-            double ret2 = 0;
+            double dividendValue = 0;
+            double divisorValue = 0;
             double result = 0;
-            if (obj1 == null || obj2 == null)
+            if (dividend == null || divisor == null)
             {
                 return result;
             }
-            if (obj1.ToString() == "" || obj2.ToString()=="")
+            if (dividend.ToString() == "" || divisor.ToString()=="")
             {
                 return result;
             }
             try
             {
-                ret1 = Convert.ToDouble(obj1.ToString());
-                ret2 = Convert.ToDouble(obj2.ToString());
-                if (ret2 != 0)
+                dividendValue = Convert.ToDouble(dividend.ToString());
+                divisorValue = Convert.ToDouble(divisor.ToString());
+                if (divisorValue != 0)
                 {
-                    result = ret1 / ret2;
+                    result = dividendValue / divisorValue;
                 }
             }
             catch (Exception e)
@@ -142,56 +142,56 @@ namespace QUADADEX.Utility.Tools
             string str = string.Empty;
             money = Math.FormatDecimal(money, 2);
             string number = money.ToString();
-            string tmp1 = number.Substring(0, number.Length - 3);
-            string tmp2 = number.Substring(number.Length - 2);
-            int tmp3 = 0;
-            int tmp4 = 0;
-            string tmp5 = string.Empty;
-            for (int i = tmp1.Length - 1; i >= 0; i--)
+            string integerPart = number.Substring(0, number.Length - 3);
+            string fractionPart = number.Substring(number.Length - 2);
+            int digitInGroup = 0;
+            int groupIndex = 0;
+            string digitText = string.Empty;
+            for (int i = integerPart.Length - 1; i >= 0; i--)
             {
-                tmp5 = NumberToCHNChar(tmp1.Substring(i, 1));
-                if (tmp3 == 0)
+                digitText = NumberToCHNChar(integerPart.Substring(i, 1));
+                if (digitInGroup == 0)
                 {
-                    if (tmp4 == 0)
+                    if (groupIndex == 0)
                     {
                         str = "元" + str;
                     }
-                    else if (tmp4 == 1)
+                    else if (groupIndex == 1)
                     {
                         str = "万" + str;
                     }
-                    else if (tmp4 == 2)
+                    else if (groupIndex == 2)
                     {
                         str = "亿" + str;
                     }
-                    else if (tmp4 == 3)
+                    else if (groupIndex == 3)
                     {
                         str = "万" + str;
                     }
-                    str = tmp5 + str;
+                    str = digitText + str;
                 }
-                else if (tmp3 == 1)
+                else if (digitInGroup == 1)
                 {
-                    str = tmp5 + "拾" + str;
+                    str = digitText + "拾" + str;
                 }
-                else if (tmp3 == 2)
+                else if (digitInGroup == 2)
                 {
-                    str = tmp5 + "佰" + str;
+                    str = digitText + "佰" + str;
                 }
-                else if (tmp3 == 3)
+                else if (digitInGroup == 3)
                 {
-                    str = tmp5 + "仟" + str;
+                    str = digitText + "仟" + str;
                 }
-                tmp3++;
-                if (tmp3 >= 4)
+                digitInGroup++;
+                if (digitInGroup >= 4)
                 {
-                    tmp4++;
-                    tmp3 = 0;
+                    groupIndex++;
+                    digitInGroup = 0;
                 }
             }
 
             //替换不正确的数字
-            if (tmp1.StartsWith("-"))
+            if (integerPart.StartsWith("-"))
             {
                 str = str.Remove(1, 1);
             }
@@ -213,14 +213,14 @@ namespace QUADADEX.Utility.Tools
             str = str.Replace("零万", "万");
             str = str.Replace("亿万", "亿");
             str = str.Replace("零亿", "亿");
-            if (string.Equals(tmp2, "00"))
+            if (string.Equals(fractionPart, "00"))
             {
                 str += "整";
             }
             else
             {
-                str += NumberToCHNChar(tmp2.Substring(0, 1)) + "角";
-                str += NumberToCHNChar(tmp2.Substring(1, 1)) + "分";
+                str += NumberToCHNChar(fractionPart.Substring(0, 1)) + "角";
+                str += NumberToCHNChar(fractionPart.Substring(1, 1)) + "分";
             }
             return str;
         }
