@@ -129,42 +129,42 @@ namespace QUADADEX.Utility
     {
         public static decimal ConvertToDecimal(Object obj)
         {
-            decimal num;
-            num = 0;
+            decimal result;
+            result = 0;
             if (obj == null)
             {
-                return num;
+                return result;
             }
             else if (CheckValid.IsNumber(obj.ToString()))
             {
                 if (obj.ToString().Length > 0)
                 {
-                    num = Convert.ToDecimal(obj);
+                    result = Convert.ToDecimal(obj);
                 }
-                return num;
+                return result;
             }
             else
             {//解决obj包含中文时的转换异常。
                 try
                 {
-                    num = Convert.ToDecimal(obj);
+                    result = Convert.ToDecimal(obj);
                 }
                 catch { }
-                return num;
+                return result;
             }
         }
 
         public static Int32 ConvertToInt32(Object obj)
         {
-            Int32 num = 0;
+            Int32 result = 0;
 
             if (obj == null)
             {
-                return num;
+                return result;
             }
             else if (!(obj.ToString().Length > 0))
             {
-                return num;
+                return result;
             }
             else if (CheckValid.IsNumber(obj.ToString()))
             {
@@ -174,10 +174,10 @@ namespace QUADADEX.Utility
             {
                 try
                 {
-                    num = (Int32)Math.Round(Convert.ToDecimal(obj), 0);
+                    result = (Int32)Math.Round(Convert.ToDecimal(obj), 0);
                 }
                 catch { }
-                return num;
+                return result;
             }
         }
         public static string ConvertToString(Object obj)
@@ -209,14 +209,14 @@ namespace QUADADEX.Utility
 
         public static double ConvertToDouble(Object obj)
         {
-            double num = 0;
+            double result = 0;
             try
             {
                 if (obj != null)
                 {
                     if (obj.ToString() != "")
                     {
-                        num = Convert.ToDouble(obj.ToString());
+                        result = Convert.ToDouble(obj.ToString());
                     }
                 }
             }
@@ -224,7 +224,7 @@ namespace QUADADEX.Utility
             {
                 throw ex;
             }
-            return (num);
+            return (result);
         }
 
         public static DateTime ConvertToDateTime(Object obj)
@@ -286,8 +286,7 @@ namespace QUADADEX.Utility
 
         public static string ConvertToYN(Object IsYN)
         {
-            string strreturn = (ConvertToInt32(IsYN) == 1) ? "是" : "否";
-            return strreturn;
+            return (ConvertToInt32(IsYN) == 1) ? "是" : "否";
         }
 
         #region 将对象转换成布尔类型
