@@ -41,8 +41,7 @@ namespace QUADADEX.Utility.Net
         /// </summary>
         private static bool IsRightExtension(string allowFileExtension)
         {
-            bool flag = true;
-            return flag;
+            return true;
         }
         #endregion
 
@@ -55,7 +54,7 @@ namespace QUADADEX.Utility.Net
         /// <returns></returns>
         private bool MulFileUpload(string allowFileExtension, string upload_path)
         {
-            bool flag = true;
+            bool succeeded = true;
             HttpFileCollection files = HttpContext.Current.Request.Files;
             int i = 0;
             if (IsRightExtension(allowFileExtension))
@@ -72,11 +71,11 @@ namespace QUADADEX.Utility.Net
                 }
                 catch (Exception)
                 {
-                    flag = false;
+                    succeeded = false;
                 }
                
             }
-            return flag;
+            return succeeded;
         }
         #endregion
 
@@ -85,39 +84,39 @@ namespace QUADADEX.Utility.Net
         /// <summary>
         /// 上传单个文件
         /// </summary>
-        /// <param name="hhh">文件</param>
+        /// <param name="postedFile">文件</param>
         /// <param name="ServerPhysicalFolder">上传到服务器路径物理绝对路径：“D:\\WebApp\\Files\\Product”</param>
         /// <param name="ProductURL">/Files/Product</param>
         /// <param name="Md5FileName">是否使用随机生成的文件名</param>
         /// <returns></returns>
-        public static Msg UploadFile(System.Web.HttpPostedFile hhh, string ServerPhysicalFolder, string ProductURL, bool Md5FileName=false)
+        public static Msg UploadFile(System.Web.HttpPostedFile postedFile, string ServerPhysicalFolder, string ProductURL, bool Md5FileName=false)
         {
-            string[] strSouceFileTemp = hhh.FileName.Split('\\', '/');
+            string[] strSouceFileTemp = postedFile.FileName.Split('\\', '/');
             string strSaveFileNameTemp = strSouceFileTemp[strSouceFileTemp.Length - 1];
             string ext=strSaveFileNameTemp.Substring(strSaveFileNameTemp.LastIndexOf(".") + 1);
             if (Md5FileName)
             {
                 strSaveFileNameTemp = Guid.NewGuid().ToString() + "." + ext;
             }
-            return UploadFile(hhh, ServerPhysicalFolder, ProductURL, strSaveFileNameTemp);
+            return UploadFile(postedFile, ServerPhysicalFolder, ProductURL, strSaveFileNameTemp);
         }
         /// <summary>
         /// 上传单个文件
         /// </summary>
-        /// <param name="hhh"></param>
+        /// <param name="postedFile"></param>
         /// <param name="ServerPhysicalFolder">上传到服务器路径物理绝对路径：“D:\\WebApp\\Files\\Product”</param>
         /// <param name="ProductURL">/Files/Product</param>
         /// <returns></returns>
-        public static Msg UploadFile(System.Web.HttpPostedFile hhh, string ServerPhysicalFolder, string ProductURL, string SaveFileName)
+        public static Msg UploadFile(System.Web.HttpPostedFile postedFile, string ServerPhysicalFolder, string ProductURL, string SaveFileName)
         {
             Msg msg = new Msg();
             try
             {                
-                string[] strSouceFile = hhh.FileName.Split('\\');
+                string[] strSouceFile = postedFile.FileName.Split('\\');
                 string strSaveFileName = strSouceFile[strSouceFile.Length - 1];
                 string ext = strSaveFileName.Substring(strSaveFileName.LastIndexOf(".") + 1);
                 strSaveFileName =SaveFileName;
-                int size = hhh.ContentLength;
+                int size = postedFile.ContentLength;
                 size = size / 1024 / 1024;
                 if (!Directory.Exists(ServerPhysicalFolder))
                 {
@@ -132,7 +131,7 @@ namespace QUADADEX.Utility.Net
                     //文件不存在
                     if (!File.Exists(newFileName))
                     {
-                        hhh.SaveAs(newFileName);
+                        postedFile.SaveAs(newFileName);
                         string newURL = newFileName.Replace(ServerPhysicalFolder,ProductURL);
                         newURL = newURL.Replace("\\", "/");
                         msg.IsOK = true;
@@ -166,8 +165,8 @@ namespace QUADADEX.Utility.Net
             Msg msg = new Msg();
             try
             {
-                System.Web.HttpPostedFile hhh = fileObj.PostedFile;
-                string[] strSouceFile = hhh.FileName.Split('\\', '/');
+                System.Web.HttpPostedFile postedFile = fileObj.PostedFile;
+                string[] strSouceFile = postedFile.FileName.Split('\\', '/');
                 string strSaveFileName = strSouceFile[strSouceFile.Length - 1];
                 string ext = strSaveFileName.Substring(strSaveFileName.LastIndexOf(".") + 1);
                 ext = ext.ToLower();
@@ -186,7 +185,7 @@ namespace QUADADEX.Utility.Net
                     //文件不存在
                     if (!File.Exists(newFileName))
                     {
-                        hhh.SaveAs(newFileName);
+                        postedFile.SaveAs(newFileName);
                         string newURL = newFileName.Replace(ServerPhysicalFolder, ProductURL);
                         newURL = newURL.Replace("\\", "/");
                         msg.IsOK = true;
