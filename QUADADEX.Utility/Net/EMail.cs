@@ -21,7 +21,7 @@ namespace QUADADEX.Utility.Net
         /// <returns></returns>
         public static bool SendSMTPEMail(string emailTo, string strSubject, string strBody)
         {
-            bool flag = false;
+            bool sent = false;
             try
             {
                 string strSMTP, strFrom,strPassword, strTo;
@@ -37,14 +37,14 @@ namespace QUADADEX.Utility.Net
                 message.BodyEncoding = System.Text.Encoding.UTF8;
                 message.IsBodyHtml = true;
                 mailClient.Send(message);
-                flag = true;
+                sent = true;
             }
             catch (Exception ex)
             {
                 SystemLog.Instance.WriteLogByLock(ex.Message);
             }
 
-            return flag;
+            return sent;
         }
         #endregion
     }

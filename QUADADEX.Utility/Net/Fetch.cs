@@ -36,21 +36,21 @@ namespace QUADADEX.Utility.Net
         {
             string val = Get(name);
 
-            bool flag = false;
+            bool isValid = false;
             switch (chkType)
             {
                 case CheckGetEnum.Int:
-                    flag = CheckValid.IsNumber(val);
+                    isValid = CheckValid.IsNumber(val);
                     break;
                 case CheckGetEnum.Safety:
-                    flag = CheckValid.IsSafety(val);
+                    isValid = CheckValid.IsSafety(val);
                     break;
                 default:
-                    flag = true;
+                    isValid = true;
                     break;
             }
 
-            if (!flag)
+            if (!isValid)
             {
                 Terminator terminator = new Terminator();
                 terminator.Throw("地址栏中参数“" + name + "”的值不安全，请不要在地址栏中提交");
@@ -72,12 +72,12 @@ namespace QUADADEX.Utility.Net
             {
                 return -1;
             }
-            string[] temp = ip.Split('.');
-            long int_ip = long.Parse(temp[0]) * 256 * 256 * 256;
+            string[] octets = ip.Split('.');
+            long int_ip = long.Parse(octets[0]) * 256 * 256 * 256;
 
-            int_ip += int.Parse(temp[1]) * 256 * 256;
-            int_ip += int.Parse(temp[2]) * 256;
-            int_ip += int.Parse(temp[3]);
+            int_ip += int.Parse(octets[1]) * 256 * 256;
+            int_ip += int.Parse(octets[2]) * 256;
+            int_ip += int.Parse(octets[3]);
             return int_ip;
         }
        
