@@ -51,7 +51,6 @@ namespace QUADADEX.Utility.Net
         {
             get
             {
-                IPHostEntry IpEntry = new IPHostEntry();
                 return Dns.GetHostAddresses(Dns.GetHostName())[0].ToString();
             }
         }
@@ -83,17 +82,17 @@ namespace QUADADEX.Utility.Net
         {
             get
             {
-                string madAddr = "";
+                string macAddr = "";
                 foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
                 {
                     // 第一块已启用的网卡（回环接口没有MAC地址）
                     if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback)
                     {
-                        madAddr = ni.GetPhysicalAddress().ToString();
+                        macAddr = ni.GetPhysicalAddress().ToString();
                         break;
                     }
                 }
-                return madAddr;
+                return macAddr;
             }
         }
         #endregion
@@ -151,13 +150,13 @@ namespace QUADADEX.Utility.Net
         {
             get
             {
-                string fileName = "";
+                string processName = "";
                 try
                 {
-                    fileName = GetProcessName();
+                    processName = GetProcessName();
                 }
                 catch (Exception) { }
-                return fileName;
+                return processName;
             }
         }
 
