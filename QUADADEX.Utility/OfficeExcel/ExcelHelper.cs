@@ -134,7 +134,7 @@ namespace QUADADEX.Utility.OfficeExcel
 				this.afterTime=DateTime.Now;
 				this.app.Visible=false;
                 this.app.AlertBeforeOverwriting = false;
-				this.workBook=(Workbook)this.app.Workbooks.Open(this.templetFile,this.missing,false,
+				this.workBook=this.app.Workbooks.Open(this.templetFile,this.missing,false,
 					this.missing,this.missing,this.missing,this.missing,this.missing,this.missing,this.missing,this.missing,
 					this.missing,this.missing,this.missing,this.missing);
 
@@ -202,8 +202,8 @@ namespace QUADADEX.Utility.OfficeExcel
 			try
 			{
 				this.ChangeCurrentWorkSheet(sheetIndex);
-				this.range=(Microsoft.Office.Interop.Excel.Range)this.workSheet.Range[workSheet.Cells[rowIndex,columnIndex],workSheet.Cells[rowIndex,columnIndex]];
-				object val=(object)range.get_Value(missing);
+				this.range=this.workSheet.Range[workSheet.Cells[rowIndex,columnIndex],workSheet.Cells[rowIndex,columnIndex]];
+				object val=range.get_Value(missing);
 				return val==null?string.Empty:val.ToString();
 			}
 			catch(Exception ex)
