@@ -73,7 +73,7 @@ namespace QUADADEX.Utility.Export
                 DataGridColumn Column = MyDataGrid.Columns[i];
                 if (Column.Visible)
                 {
-                    colHeaders += Column.HeaderText.ToString() + ",";
+                    colHeaders += Column.HeaderText + ",";
 
                 }
 

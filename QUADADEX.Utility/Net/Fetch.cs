@@ -145,7 +145,7 @@ namespace QUADADEX.Utility.Net
             get
             {
                 if (HttpContext.Current.Request.ServerVariables["HTTP_REFERER"] == null) return "unknown";
-                else return HttpContext.Current.Request.ServerVariables["HTTP_REFERER"].ToString();
+                else return HttpContext.Current.Request.ServerVariables["HTTP_REFERER"];
             }
 
         }
@@ -181,7 +181,7 @@ namespace QUADADEX.Utility.Net
             {
                 if (HttpContext.Current.Request.HttpMethod == "POST") return false;
                 Uri ur = HttpContext.Current.Request.UrlReferrer;
-                return ur == null || !("." + ur.Host.ToLower()).EndsWith("." + ServerDomain) ? true : false;
+                return ur == null || !("." + ur.Host.ToLower()).EndsWith("." + ServerDomain);
             }
         }
 
@@ -197,7 +197,7 @@ namespace QUADADEX.Utility.Net
                     return false;
                 }
                 Uri ur = HttpContext.Current.Request.UrlReferrer;
-                return ur == null || !("." + ur.Host.ToLower()).EndsWith("." + ServerDomain) ? true : false;
+                return ur == null || !("." + ur.Host.ToLower()).EndsWith("." + ServerDomain);
             }
         }
 

@@ -257,8 +257,8 @@ namespace QUADADEX.Utility.Tools
         }
         public string GetEmployPree(decimal totalPrice, int num, int currentDay, DateTime startDate, DateTime EndDate)
         {
-            DateTime start = new DateTime(Convert.ToInt32(startDate.Year), Convert.ToInt32(startDate.Month), Convert.ToInt32(startDate.Day));
-            DateTime end = new DateTime(Convert.ToInt32(EndDate.Year), Convert.ToInt32(EndDate.Month), Convert.ToInt32(EndDate.Day));
+            DateTime start = new DateTime(startDate.Year, startDate.Month, startDate.Day);
+            DateTime end = new DateTime(EndDate.Year, EndDate.Month, EndDate.Day);
             TimeSpan ts = new TimeSpan(end.Ticks - start.Ticks);
 
             int days = ts.Days;
