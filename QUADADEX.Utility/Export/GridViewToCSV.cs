@@ -31,16 +31,16 @@ namespace QUADADEX.Utility.Export
                 if (MyDataGrid.Columns[i].Visible)
                 {
                     // A value holding a comma, quote or line break is quoted, its quotes doubled.
-                    string drv = Item.Cells[i].Text == null ? "" : Item.Cells[i].Text;
-                    if (drv.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0) drv = "\"" + drv.Replace("\"", "\"\"") + "\"";
+                    string cellText = Item.Cells[i].Text == null ? "" : Item.Cells[i].Text;
+                    if (cellText.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0) cellText = "\"" + cellText.Replace("\"", "\"\"") + "\"";
                     if (i == lastVisible)
                     {
                         // The row break follows the last visible column.
-                        p_strRowValue += drv + "\r\n";
+                        p_strRowValue += cellText + "\r\n";
                     }
                     else
                     {
-                        p_strRowValue += drv + ",";
+                        p_strRowValue += cellText + ",";
                     }
                 }
             }

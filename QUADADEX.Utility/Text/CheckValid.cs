@@ -238,11 +238,11 @@ namespace QUADADEX.Utility.Text
         {
             string[] errorStr = {"=", "%", "?", "#", "&", "@", ";", ",", "'", "+", "<", ">", "(", ")", "-", ":", "\\", "*", "!", "/", "|", "\n"};
             string result = "";
-            foreach (string i in errorStr)
+            foreach (string invalidChar in errorStr)
             {
-                if (para.IndexOf(i) >= 0)
+                if (para.IndexOf(invalidChar) >= 0)
                 {
-                    result = para.Substring(para.IndexOf(i), 1);
+                    result = para.Substring(para.IndexOf(invalidChar), 1);
                     break;
                 }
             }
