@@ -30,13 +30,13 @@ namespace QUADADEX.Utility.ObjConvert
         /// <returns></returns>
         public static int NullToInt(object obj)
         {
-            int s = 0;
+            int result = 0;
             if (obj != null)
             {
-                // A failed parse sets s to 0, so "12.5" or "abc" both give 0.
-                int.TryParse(obj.ToString(), out s);
+                // A failed parse sets result to 0, so "12.5" or "abc" both give 0.
+                int.TryParse(obj.ToString(), out result);
             }
-            return s;
+            return result;
         }
         /// <summary>
         ///  安全转化为长整型
@@ -45,13 +45,13 @@ namespace QUADADEX.Utility.ObjConvert
         /// <returns></returns>
         public static long NullToLong(object obj)
         {
-            long s = 0;
+            long result = 0;
             if (obj != null)
             {
-                long.TryParse(obj.ToString(), out s);
+                long.TryParse(obj.ToString(), out result);
 
             }
-            return s;
+            return result;
         }
         /// <summary>
         /// 安全转换为double类型
@@ -60,15 +60,15 @@ namespace QUADADEX.Utility.ObjConvert
         /// <returns></returns>
         public static double NullToDouble(object obj)
         {
-            double s = 0;
+            double result = 0;
             if (obj != null)
             {
                 // Parsing uses the current culture, so "1,5" may give 1.5 or 0 depending on the
                 // machine.
-                double.TryParse(obj.ToString(), out s);
+                double.TryParse(obj.ToString(), out result);
 
             }
-            return s;
+            return result;
         }
         /// <summary>
         /// 安全转换为float类型
@@ -77,13 +77,13 @@ namespace QUADADEX.Utility.ObjConvert
         /// <returns></returns>
         public static float NullToFloat(object obj)
         {
-            float s = 0;
+            float result = 0;
             if (obj != null)
             {
-                float.TryParse(obj.ToString(), out s);
+                float.TryParse(obj.ToString(), out result);
 
             }
-            return s;
+            return result;
         }
         /// <summary>
         ///  安全转换为bool类型
@@ -92,13 +92,13 @@ namespace QUADADEX.Utility.ObjConvert
         /// <returns></returns>
         public static bool NullToBool(object obj)
         {
-            bool s = false;
+            bool result = false;
             if (obj != null)
             {
                 // Only "true" or "false" in any letter case parse, so "1" or "yes" gives false.
-                bool.TryParse(obj.ToString(), out s);
+                bool.TryParse(obj.ToString(), out result);
             }
-            return s;
+            return result;
         }
         //------------安全转化null类型---
 
@@ -107,42 +107,42 @@ namespace QUADADEX.Utility.ObjConvert
         {
             // Parameters must not be null. Only values that are null are replaced; DBNull.Value is
             // not null, so it is left as is.
-            foreach (System.Data.SqlClient.SqlParameter temp in parameters)
+            foreach (System.Data.SqlClient.SqlParameter parameter in parameters)
             {
                 // An exception on one parameter is swallowed, so the rest of the array is still
                 // processed.
                 try
                 {
-                    if (temp.SqlDbType == System.Data.SqlDbType.DateTime)
+                    if (parameter.SqlDbType == System.Data.SqlDbType.DateTime)
                     {
                         // Null or DateTime.MinValue becomes 1900-01-01. A non-DateTime value makes
                         // the cast throw, and the parameter then stays unchanged.
-                        if (temp.Value == null)
-                            temp.Value = Convert.ToDateTime("1900-01-01");
-                        else if ((DateTime)temp.Value == DateTime.MinValue)
-                            temp.Value = Convert.ToDateTime("1900-01-01");
+                        if (parameter.Value == null)
+                            parameter.Value = Convert.ToDateTime("1900-01-01");
+                        else if ((DateTime)parameter.Value == DateTime.MinValue)
+                            parameter.Value = Convert.ToDateTime("1900-01-01");
                     }
-                    if (temp.SqlDbType == System.Data.SqlDbType.VarChar || temp.SqlDbType == System.Data.SqlDbType.NVarChar)
+                    if (parameter.SqlDbType == System.Data.SqlDbType.VarChar || parameter.SqlDbType == System.Data.SqlDbType.NVarChar)
                     {
-                        if (temp.Value == null)
-                            temp.Value = "";
+                        if (parameter.Value == null)
+                            parameter.Value = "";
 
                     }
-                    if (temp.SqlDbType == System.Data.SqlDbType.Image)
+                    if (parameter.SqlDbType == System.Data.SqlDbType.Image)
                     {
-                        if (temp.Value == null)
-                            temp.Value = new byte[10];
+                        if (parameter.Value == null)
+                            parameter.Value = new byte[10];
                     }
-                    if (temp.SqlDbType == System.Data.SqlDbType.Int || temp.SqlDbType == System.Data.SqlDbType.Bit)
+                    if (parameter.SqlDbType == System.Data.SqlDbType.Int || parameter.SqlDbType == System.Data.SqlDbType.Bit)
                     {
-                        if (temp.Value == null)
-                            temp.Value = 0;
+                        if (parameter.Value == null)
+                            parameter.Value = 0;
                     }
-                    if(temp.SqlDbType ==System.Data.SqlDbType.Decimal)
+                    if(parameter.SqlDbType ==System.Data.SqlDbType.Decimal)
                     {
-                        if(temp.Value ==null)
+                        if(parameter.Value ==null)
                         {
-                            temp.Value =0;
+                            parameter.Value =0;
                         }
                     }
                 }
