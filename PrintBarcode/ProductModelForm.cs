@@ -87,7 +87,7 @@ namespace PrintBarcode
             dgvBasicData.DataSource = ds.Tables[0];
             // Runs after binding because it addresses the grid columns by the names the returned
             // table brings.
-            SetdgvBasicDataWdith(dgvBasicData);
+            SetdgvBasicDataWidth(dgvBasicData);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace PrintBarcode
         /// service. The string indexer gives null for an unknown name, and the next property access
         /// throws.
         /// </summary>
-        public void SetdgvBasicDataWdith(DataGridView dgv)
+        public void SetdgvBasicDataWidth(DataGridView dgv)
         { 
             // Customer 346 sees MaterialName in the ID's place and ID is hidden. A hidden column
             // keeps its values, so toolPrint_Click can still read the ID.
@@ -149,7 +149,7 @@ namespace PrintBarcode
         /// Formats a grid that has ProductModelName, Price, Total and PrintState columns. All four
         /// must exist in its data source.
         /// </summary>
-        private void SetDgvWdithList(DevComponents.DotNetBar.Controls.DataGridViewX dgv)
+        private void SetDgvWidthList(DevComponents.DotNetBar.Controls.DataGridViewX dgv)
         {
             dgv.Columns["ProductModelName"].Width = 200;
             dgv.Columns["ProductModelName"].ReadOnly = true;
@@ -1446,7 +1446,7 @@ namespace PrintBarcode
                 return;
             }
             dgvBasicData.DataSource = ds.Tables[0];
-            SetdgvBasicDataWdith(dgvBasicData);
+            SetdgvBasicDataWidth(dgvBasicData);
             Cursor.Current = Cursors.Default;
         }
 
