@@ -336,9 +336,8 @@ namespace PrintBarcode
                 string saleAddressName = Properties.Settings.Default.SaleAddressName;
                 bool normalType = form.rbBarcodeType1.Checked;
                 string runningNumber = form.txtRunningNumber.Text;
-                // This is the CustomerName column, whatever the variable name says. It is passed
-                // as PrintPackLabel's customer name.
-                string ProductName1 = dgvBasicData["CustomerName", currentSelectIndex].Value.ToString();
+                // Passed as PrintPackLabel's customer name.
+                string customerName = dgvBasicData["CustomerName", currentSelectIndex].Value.ToString();
                 string retailPrice = "";
                 if (Config.LoginUser.Customer == 949)
                 {
@@ -367,7 +366,7 @@ namespace PrintBarcode
                 {
                     // The pack count goes in as text. PrintPackLabel parses it with int.Parse and
                     // also prints it as it is.
-                    PrintPackLabel(ProductModelID, form.lblName.Text, pntNumber, normalType, ProductName1, Properties.Settings.Default.CountOfPackageInnerBarcode.ToString(), dgvBasicData["ProductCategoryName", currentSelectIndex].Value.ToString());
+                    PrintPackLabel(ProductModelID, form.lblName.Text, pntNumber, normalType, customerName, Properties.Settings.Default.CountOfPackageInnerBarcode.ToString(), dgvBasicData["ProductCategoryName", currentSelectIndex].Value.ToString());
                     return;
                 }
                 if (form.rbPackInnerLabel.Checked)
