@@ -87,7 +87,7 @@ namespace PrintBarcode
             dgvBasicData.DataSource = ds.Tables[0];
             // Runs after binding because it addresses the grid columns by the names the returned
             // table brings.
-            SetdgvBasicDataWdith(dgvBasicData);
+            SetdgvBasicDataWidth(dgvBasicData);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace PrintBarcode
         /// service. The string indexer gives null for an unknown name, and the next property access
         /// throws.
         /// </summary>
-        public void SetdgvBasicDataWdith(DataGridView dgv)
+        public void SetdgvBasicDataWidth(DataGridView dgv)
         { 
             // Customer 346 sees MaterialName in the ID's place and ID is hidden. A hidden column
             // keeps its values, so toolPrint_Click can still read the ID.
@@ -149,7 +149,7 @@ namespace PrintBarcode
         /// Formats a grid that has ProductModelName, Price, Total and PrintState columns. All four
         /// must exist in its data source.
         /// </summary>
-        private void SetDgvWdithList(DevComponents.DotNetBar.Controls.DataGridViewX dgv)
+        private void SetDgvWidthList(DevComponents.DotNetBar.Controls.DataGridViewX dgv)
         {
             dgv.Columns["ProductModelName"].Width = 200;
             dgv.Columns["ProductModelName"].ReadOnly = true;
@@ -336,9 +336,8 @@ namespace PrintBarcode
                 string saleAddressName = Properties.Settings.Default.SaleAddressName;
                 bool normalType = form.rbBarcodeType1.Checked;
                 string runningNumber = form.txtRunningNumber.Text;
-                // This is the CustomerName column, whatever the variable name says. It is passed
-                // as PrintPackLabel's customer name.
-                string ProductName1 = dgvBasicData["CustomerName", currentSelectIndex].Value.ToString();
+                // Passed as PrintPackLabel's customer name.
+                string customerName = dgvBasicData["CustomerName", currentSelectIndex].Value.ToString();
                 string retailPrice = "";
                 if (Config.LoginUser.Customer == 949)
                 {
@@ -367,7 +366,7 @@ namespace PrintBarcode
                 {
                     // The pack count goes in as text. PrintPackLabel parses it with int.Parse and
                     // also prints it as it is.
-                    PrintPackLabel(ProductModelID, form.lblName.Text, pntNumber, normalType, ProductName1, Properties.Settings.Default.CountOfPackageInnerBarcode.ToString(), dgvBasicData["ProductCategoryName", currentSelectIndex].Value.ToString());
+                    PrintPackLabel(ProductModelID, form.lblName.Text, pntNumber, normalType, customerName, Properties.Settings.Default.CountOfPackageInnerBarcode.ToString(), dgvBasicData["ProductCategoryName", currentSelectIndex].Value.ToString());
                     return;
                 }
                 if (form.rbPackInnerLabel.Checked)
@@ -1446,7 +1445,7 @@ namespace PrintBarcode
                 return;
             }
             dgvBasicData.DataSource = ds.Tables[0];
-            SetdgvBasicDataWdith(dgvBasicData);
+            SetdgvBasicDataWidth(dgvBasicData);
             Cursor.Current = Cursors.Default;
         }
 
