@@ -1895,7 +1895,7 @@ namespace PrintBarcode
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
-            var ep = new NPIOExcelHelper(form.excelFileName);
+            var ep = new NPOIExcelHelper(form.excelFileName);
             DataTable dt = ep.ExcelToDataTable("", false);
             List<string> serialNumberList = new List<string>();//用于存放序列号
             char cutString = '~';
@@ -2274,7 +2274,7 @@ namespace PrintBarcode
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
-            var ep = new NPIOExcelHelper(form.excelFileName);
+            var ep = new NPOIExcelHelper(form.excelFileName);
             DataTable dt = ep.ExcelToDataTable("", false);
             List<string> serialNumberList = new List<string>();//用于存放序列号
             List<string> innerSerialNumberList = new List<string>();//用于存放内容
@@ -2584,7 +2584,7 @@ namespace PrintBarcode
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
-            var ep = new NPIOExcelHelper(form.excelFileName);
+            var ep = new NPOIExcelHelper(form.excelFileName);
             DataTable dt = ep.ExcelToDataTable("", false);
             List<string> serialNumberList = new List<string>();//用于存放序列号
             //存放EXCEL中的序列号成一个数组

@@ -83,7 +83,7 @@ namespace PrintBarcode.Import
 
         private static string CellText(IRow row, int column)
         {
-            return NPIOExcelHelper.GetCellText(row.GetCell(column)).Trim();
+            return NPOIExcelHelper.GetCellText(row.GetCell(column)).Trim();
         }
     }
 }

@@ -64,7 +64,7 @@ namespace Tools
                 MessageBox.Show("请选择服装数据Excel文件!");
                 return;
             }
-            DataTable dt = new NPIOExcelHelper(txtExcelFile.Text).ExcelToDataTable("", true);
+            DataTable dt = new NPOIExcelHelper(txtExcelFile.Text).ExcelToDataTable("", true);
             if (dt == null)
             {
                 MessageBox.Show("无法读取Excel文件!");

@@ -8,7 +8,7 @@ namespace PrintBarcode
     /// <summary>
     /// 用NPOI读取Excel文件(.xls/.xlsx)
     /// </summary>
-    public class NPIOExcelHelper
+    public class NPOIExcelHelper
     {
         private string fileName = null; //文件名
 
@@ -16,7 +16,7 @@ namespace PrintBarcode
         /// 构造
         /// </summary>
         /// <param name="fileName">Excel文件路径(.xls或.xlsx)</param>
-        public NPIOExcelHelper(string fileName)
+        public NPOIExcelHelper(string fileName)
         {
             this.fileName = fileName;
         }
