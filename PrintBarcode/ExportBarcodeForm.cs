@@ -89,7 +89,7 @@ namespace PrintBarcode
                     return;
                 }
                 dgData.DataSource = ds.Tables[0];
-                SetdgvBasicDataWdith(dgData);
+                SetdgvBasicDataWidth(dgData);
             }
             catch
             {
@@ -102,7 +102,7 @@ namespace PrintBarcode
         /// 设置基础信息的列宽
         /// </summary>
         /// <param name="dgv"></param>
-        public void SetdgvBasicDataWdith(DataGridView dgv)
+        public void SetdgvBasicDataWidth(DataGridView dgv)
         {
             dgv.Columns["Barcode"].Width = 150;
             dgv.Columns["Barcode"].HeaderText = "条码";

@@ -125,7 +125,7 @@ namespace PrintBarcode
                     return;
                 }
                 dgData.DataSource = ds.Tables[0];
-                SetdgvBasicDataWdith(dgData);
+                SetdgvBasicDataWidth(dgData);
             }
             catch
             {
@@ -138,7 +138,7 @@ namespace PrintBarcode
         /// 设置基础信息的列宽
         /// </summary>
         /// <param name="dgv"></param>
-        public void SetdgvBasicDataWdith(DataGridView dgv)
+        public void SetdgvBasicDataWidth(DataGridView dgv)
         {
             // Every column named here must exist in the returned table. A missing one throws, and
             // LoadData reports that as a load failure.

@@ -215,13 +215,13 @@ namespace PrintBarcode
                 MessageBox.Show("获取数据失败！可能没有二维码打印权限");
                 return;
             }
-            // The first table must contain every column named in SetdgvBasicDataWdith, or the
+            // The first table must contain every column named in SetdgvBasicDataWidth, or the
             // layout step fails.
             dgvBasicData.DataSource = ds.Tables[0];
-            SetdgvBasicDataWdith(dgvBasicData);
+            SetdgvBasicDataWidth(dgvBasicData);
         }
 
-        public void SetdgvBasicDataWdith(DataGridView dgv)
+        public void SetdgvBasicDataWidth(DataGridView dgv)
         {
             dgv.Columns["ID"].Visible = false;
             dgv.Columns["Number"].Width = 150;
@@ -271,10 +271,10 @@ namespace PrintBarcode
                 return;
             }
             dgvDetailedData.DataSource = ds.Tables[0];
-            SetDgvWdithList(dgvDetailedData);
+            SetDgvWidthList(dgvDetailedData);
         }
 
-        private void SetDgvWdithList(DevComponents.DotNetBar.Controls.DataGridViewX dgv)
+        private void SetDgvWidthList(DevComponents.DotNetBar.Controls.DataGridViewX dgv)
         {
             dgv.Columns["ProductModelName"].Width = 200;
             dgv.Columns["ProductModelName"].ReadOnly = true;
