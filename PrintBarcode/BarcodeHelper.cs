@@ -77,19 +77,19 @@ namespace PrintBarcode
         /// <returns></returns>
         public string GetQRCodeString(string id, string ProductModelID, bool haizhu, bool SecurityCode)
         {
-             string qfcwebsite= System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
+             string website= System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
              // haizhu takes precedence over SecurityCode, and with neither set the plain product
              // page is used. If the BELRINORWebSite setting is missing, the base is empty and the
              // link starts with "/App/".
              if (haizhu)
              {
-                 return string.Format("{0}/App/ProductHaizhu.aspx?Barcode={1}", qfcwebsite, id);
+                 return string.Format("{0}/App/ProductHaizhu.aspx?Barcode={1}", website, id);
              }
              if (SecurityCode)
              {
-                 return string.Format("{0}/App/Verify.aspx?Barcode={1}", qfcwebsite, id);                 
+                 return string.Format("{0}/App/Verify.aspx?Barcode={1}", website, id);                 
              }
-             return string.Format("{0}/App/Product.aspx?Barcode={1}", qfcwebsite, id);
+             return string.Format("{0}/App/Product.aspx?Barcode={1}", website, id);
         }
 
         public byte[] GenQRCodeImg(string code)

@@ -56,7 +56,7 @@ namespace PrintBarcode
             // Data starts on row 3 of the template, and earlier rows keep what the template has.
             // Columns 1 to 6 follow the template's column order.
             int row = 3;
-            string qfcwebsite = System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
+            string website = System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
             string model = "";
             string category = "";
             string barcode = "";
@@ -86,7 +86,7 @@ namespace PrintBarcode
                     // The Data value carries barcode, model ID, model, category and pack count in
                     // that order, joined by '|' with no escaping. Keep this order in step with
                     // whatever reads the link.
-                    helper.SetCells(row, column++, string.Format("{0}/App/Package.aspx?Data={1}|{2}|{3}|{4}|{5}", qfcwebsite, barcode, ProductModelIDStr, model, category, packCount));
+                    helper.SetCells(row, column++, string.Format("{0}/App/Package.aspx?Data={1}|{2}|{3}|{4}|{5}", website, barcode, ProductModelIDStr, model, category, packCount));
                     row++;
                 }
             }
