@@ -33,14 +33,12 @@ namespace PrintBarcode
                 MessageBox.Show("没有需要导出的数据!");
                 return;
             }
-            string saveFilepath = string.Empty;
             SaveFileDialog saveFile = new SaveFileDialog();
             saveFile.Filter = "导出1997-2003版本Excel(*.xls)|*.xls";
             saveFile.FileName = "包条码二维码数据";
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
-                saveFilepath = saveFile.FileName;
-                outPutExcel(saveFilepath);
+                outPutExcel(saveFile.FileName);
             }
         }
 
