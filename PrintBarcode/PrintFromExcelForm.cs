@@ -42,25 +42,25 @@ namespace PrintBarcode
             }
             var webservice = new VALSAREXWebService();
             // Sent in the same order as the grid. The response arrays are read back by position.
-            var dressModels = new BrisaVel.OrderDetail[order.Count];
-            int dm = 0;
-            foreach(var md in order)
+            var orderDetails = new BrisaVel.OrderDetail[order.Count];
+            int index = 0;
+            foreach(var detail in order)
             {
-                dressModels[dm++] = new BrisaVel.OrderDetail()
+                orderDetails[index++] = new BrisaVel.OrderDetail()
                 {
-                    ProductModelID = md.ProductModelID,
-                    ProductModelName = md.ProductModelName,
-                    ProductCategoryName = md.ProductCategoryName,
-                    Color = md.Color,
-                    DressSizeShortName = md.DressSizeShortName,
-                    Barcode = md.Barcode,
-                    GBBarcode = md.GBBarcode,
-                    Count = md.Count,
-                    Remark = md.Remark,
-                    SaleAddressID = md.SaleAddressID
+                    ProductModelID = detail.ProductModelID,
+                    ProductModelName = detail.ProductModelName,
+                    ProductCategoryName = detail.ProductCategoryName,
+                    Color = detail.Color,
+                    DressSizeShortName = detail.DressSizeShortName,
+                    Barcode = detail.Barcode,
+                    GBBarcode = detail.GBBarcode,
+                    Count = detail.Count,
+                    Remark = detail.Remark,
+                    SaleAddressID = detail.SaleAddressID
                 };
             }
-            var result = webservice.PrintDressLabel2(dressModels);
+            var result = webservice.PrintDressLabel2(orderDetails);
             if (result == null)
             {
                 MessageBox.Show("无法获取打印数据！");
@@ -85,7 +85,7 @@ namespace PrintBarcode
                 // first line always starts index 0.
                 int dressModelID = 0;
                 //根据打印标签数量逐行打印标签
-                int washings = 0;
+                int barcodeIndex = 0;
                 // Kept across lines of the same model, whose care symbols are read only once.
                 int[] washingMethodIDs = new int[] { };
                 foreach (OrderDetail row in order)
@@ -139,10 +139,10 @@ namespace PrintBarcode
                         RptRow.Checker1 = result.DressModels[mdindex].Checker;
                         RptRow.WashingMethodsImg1 = RptRow.GetWashingMethodsImg(washingMethodIDs);
                         RptRow.Element1 = result.DressModels[mdindex].Element;
-                        // washings runs across all lines, one entry per piece. For example, counts
+                        // barcodeIndex runs across all lines, one entry per piece. For example, counts
                         // 2 and 3 use Barcods 0–1, then 2–4. The service must return at least the
                         // total of all Counts.
-                        RptRow.QRCodeImg1 = barcodeHelper.GenQRCodeImg(barcodeHelper.GetQRCodeString(result.Barcods[washings], RptRow.DressID1.ToString(), false, false));
+                        RptRow.QRCodeImg1 = barcodeHelper.GenQRCodeImg(barcodeHelper.GetQRCodeString(result.Barcods[barcodeIndex], RptRow.DressID1.ToString(), false, false));
                         RptRow.BarcodeImg1 = barcodeHelper.GenBarcodeImg(result.DressModels[mdindex].Barcode, 100, 50);
                         RptRow.DisplayBarcode1 = result.DressModels[mdindex].DisplayBarcode;
 
@@ -155,7 +155,7 @@ namespace PrintBarcode
                         RptRow.DisplayProductNumber1 = result.DressModels[mdindex].DisplayProductNumber;
                         RptRow.QrCodeRightTxt = result.DressModels[mdindex].QrCodeRightTxt;
                         PrintDressRows.Add(RptRow);
-                        washings++;
+                        barcodeIndex++;
                     }
                 }
 
