@@ -153,14 +153,14 @@ namespace PrintBarcode
             using System.Drawing.Bitmap image = qrCodeEncoder.Encode(code, encoding);
             if (PrintLogo)  //增加LOGO
             {
-                string bundlepathtemp = Application.StartupPath + @"\Images\qrcode\logo25.png";
+                string logoFile = Application.StartupPath + @"\Images\qrcode\logo25.png";
                 if (!string.IsNullOrEmpty(logoPath))
                 {
-                    bundlepathtemp = logoPath;
+                    logoFile = logoPath;
                 }
-                if (File.Exists(bundlepathtemp))
+                if (File.Exists(logoFile))
                 {
-                    using System.Drawing.Bitmap bit = new System.Drawing.Bitmap(bundlepathtemp);
+                    using System.Drawing.Bitmap bit = new System.Drawing.Bitmap(logoFile);
                     // The logo is pasted pixel by pixel, centred on the code. Top also uses the
                     // width, which holds because the QR image is square. The logo must be no
                     // larger than the code image, or SetPixel throws. Example: a 74-pixel code
@@ -213,20 +213,20 @@ namespace PrintBarcode
             System.Drawing.Bitmap image = qrCodeEncoder.Encode(code, encoding);
             if (PrintLogo)  //增加LOGO
             {
-                string bundlepathtemp = Application.StartupPath + @"\Images\qrcode\logo25.png";
+                string logoFile = Application.StartupPath + @"\Images\qrcode\logo25.png";
                 if (!string.IsNullOrEmpty(logoPath))
                 {
-                    bundlepathtemp = logoPath;
+                    logoFile = logoPath;
                 }
                 // For this customer value a fixed logo file replaces both the default file and any
                 // path set through setLogoPath.
                 if (Config.LoginUser.Customer.Value == 783)
                 {
-                    bundlepathtemp = Application.StartupPath + @"\Images\qrcode\xxlogo.png";
+                    logoFile = Application.StartupPath + @"\Images\qrcode\xxlogo.png";
                 }
-                if (File.Exists(bundlepathtemp))
+                if (File.Exists(logoFile))
                 {
-                    using System.Drawing.Bitmap bit = new System.Drawing.Bitmap(bundlepathtemp);
+                    using System.Drawing.Bitmap bit = new System.Drawing.Bitmap(logoFile);
                     int left = (image.Width - bit.Width) / 2;
                     int top = (image.Width - bit.Width) / 2;
                     for (int x = 0; x < bit.Width; x++)
