@@ -33,14 +33,12 @@ namespace PrintBarcode
                 MessageBox.Show("没有需要导出的数据!");
                 return;
             }
-            string saveFilepath = string.Empty;
             SaveFileDialog saveFile = new SaveFileDialog();
             saveFile.Filter = "导出1997-2003版本Excel(*.xls)|*.xls";
             saveFile.FileName = "包条码二维码数据";
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
-                saveFilepath = saveFile.FileName;
-                outPutExcel(saveFilepath);
+                outPutExcel(saveFile.FileName);
             }
         }
 
@@ -56,7 +54,7 @@ namespace PrintBarcode
             // Data starts on row 3 of the template, and earlier rows keep what the template has.
             // Columns 1 to 6 follow the template's column order.
             int row = 3;
-            string qfcwebsite = System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
+            string website = System.Configuration.ConfigurationManager.AppSettings["BELRINORWebSite"];
             string model = "";
             string category = "";
             string barcode = "";
@@ -86,7 +84,7 @@ namespace PrintBarcode
                     // The Data value carries barcode, model ID, model, category and pack count in
                     // that order, joined by '|' with no escaping. Keep this order in step with
                     // whatever reads the link.
-                    helper.SetCells(row, column++, string.Format("{0}/App/Package.aspx?Data={1}|{2}|{3}|{4}|{5}", qfcwebsite, barcode, ProductModelIDStr, model, category, packCount));
+                    helper.SetCells(row, column++, string.Format("{0}/App/Package.aspx?Data={1}|{2}|{3}|{4}|{5}", website, barcode, ProductModelIDStr, model, category, packCount));
                     row++;
                 }
             }
@@ -125,7 +123,7 @@ namespace PrintBarcode
                     return;
                 }
                 dgData.DataSource = ds.Tables[0];
-                SetdgvBasicDataWdith(dgData);
+                SetdgvBasicDataWidth(dgData);
             }
             catch
             {
@@ -138,7 +136,7 @@ namespace PrintBarcode
         /// 设置基础信息的列宽
         /// </summary>
         /// <param name="dgv"></param>
-        public void SetdgvBasicDataWdith(DataGridView dgv)
+        public void SetdgvBasicDataWidth(DataGridView dgv)
         {
             // Every column named here must exist in the returned table. A missing one throws, and
             // LoadData reports that as a load failure.

@@ -1894,7 +1894,7 @@ namespace PrintBarcode
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
-            var ep = new NPIOExcelHelper(form.excelFileName);
+            var ep = new NPOIExcelHelper(form.excelFileName);
             DataTable dt = ep.ExcelToDataTable("", false);
             List<string> serialNumberList = new List<string>();//用于存放序列号
             char cutString = '~';
@@ -2273,7 +2273,7 @@ namespace PrintBarcode
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
-            var ep = new NPIOExcelHelper(form.excelFileName);
+            var ep = new NPOIExcelHelper(form.excelFileName);
             DataTable dt = ep.ExcelToDataTable("", false);
             List<string> serialNumberList = new List<string>();//用于存放序列号
             List<string> innerSerialNumberList = new List<string>();//用于存放内容
@@ -2583,7 +2583,7 @@ namespace PrintBarcode
                 return;
             }
             Cursor.Current = Cursors.WaitCursor;
-            var ep = new NPIOExcelHelper(form.excelFileName);
+            var ep = new NPOIExcelHelper(form.excelFileName);
             DataTable dt = ep.ExcelToDataTable("", false);
             List<string> serialNumberList = new List<string>();//用于存放序列号
             //存放EXCEL中的序列号成一个数组
